@@ -1,0 +1,11 @@
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace Valsavo
+{
+	public class OpsFind
+	{
+		public OpsFind()
+		{
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace Valsavo
+{
+    public class OpsWorkbookReport
+    {
+    }
+}
