@@ -114,7 +114,7 @@ namespace Valsavo
 
             if (!System.Runtime.InteropServices.Marshal.IsComObject(comObj))
             {
-                return string.Empty;
+                return comObj.GetType().Name;
             }
 
             IDispatch cDispatch = comObj as IDispatch;

@@ -61,7 +61,7 @@ namespace Valsavo
                     case btCellType.Date:
                         CellValue = cell.Text.ToString();
                         break;
-                    case btCellType.UNKNOWN:
+                    case btCellType.Blank:
                         CellValue = "";
                         break;
                     default:

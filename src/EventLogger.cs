@@ -115,6 +115,24 @@ namespace Valsavo
         }
 
         /// <summary>
+        /// Appends a usage line (time, event name and the properties of the given object as
+        /// Name=Value pairs) to the logging file.
+        /// </summary>
+        public static void LogUsage(string eventName, object properties = null) {
+            try {
+                StringBuilder line = new StringBuilder(GetDateTimeString() + " Usage: " + eventName);
+                if (properties != null) {
+                    foreach (var property in properties.GetType().GetProperties())
+                        line.Append(" " + property.Name + "=" + property.GetValue(properties, null));
+                }
+                LogEvent(line + Environment.NewLine);
+            }
+            catch {
+                // if logging failed (for any reason) then be quiet
+            }
+        }
+
+        /// <summary>
         /// Read in the current contents of the event log file.
         /// </summary>
         public static string ReadLog() {

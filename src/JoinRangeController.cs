@@ -137,7 +137,7 @@ namespace Valsavo
 
             _refEditHelper.UpdateWindowHandle();
 
-            _frmRefEdit = new frmRefEdit(refEditHelper: _refEditHelper, canSelectMultipleCells: false);
+            _frmRefEdit = new frmRefEdit(refEditHelper: _refEditHelper, isNewRefEdit: false);
             _frmRefEdit.FormClosed += RefEdit_FormClosed;
 
             if (_refEditHelper.Window != null)

@@ -9,7 +9,6 @@ using System;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using Valsavo.Forms;
-using Valsavo.Model;
 
 namespace Valsavo
 {
@@ -88,7 +87,7 @@ namespace Valsavo
             _refEditHelper.ParsedRange = _frm.ParsedRangeInput;
             _refEditHelper.UpdateWindowHandle();
 
-            _frmRefEdit = new frmRefEdit(_refEditHelper, canSelectMultipleCells: false);
+            _frmRefEdit = new frmRefEdit(_refEditHelper, isNewRefEdit: false);
             _frmRefEdit.FormClosed += RefEdit_FormClosed;
 
             if (_refEditHelper.Window != null)

@@ -279,7 +279,7 @@ namespace Valsavo
 			if (brokenOnly)
 			{
 				ret = OpsHyperlinks.GetBrokenLinks(
-					linkSheets: OpsHyperlinks.GetWorkbookHyperlinks(book),
+					bookLinks: OpsHyperlinks.GetWorkbookHyperlinks(book),
 					checkUrls: checkUrls
 					);
 			}

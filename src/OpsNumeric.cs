@@ -874,7 +874,7 @@ namespace Valsavo
 
         private static void ConvertCellToFormattedNumber(Range cell, string numberFormat)
         {
-            double numValue;
+            double numValue = 0;
 
             if(cell.Value != null && Double.TryParse(cell.Value.ToString(), out numValue))
             {

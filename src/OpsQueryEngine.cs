@@ -307,7 +307,7 @@ namespace Valsavo
 			int rowCount = initialRowCount;
 			try
 			{
-				OpsFormat.ResetUsedRange(sheet);
+				OpsFormat.ResetUsedRange(sheet, false, false);
 				Microsoft.Office.Interop.Excel.Range rng = sheet.UsedRange;
 				rowCount = RangeUtilities.GetRangeRowCount(rng);
 				if (hasHeader)

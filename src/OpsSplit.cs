@@ -2,10 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using Valsavo.Base.ValsavoOperations;
 using Microsoft.Office.Interop.Excel;
-using Valsavo.Core;
-using Valsavo.Base;
 
 namespace Valsavo
 {
@@ -253,7 +250,7 @@ namespace Valsavo
 				{
 					result = (cellText == text);
 				}
-				else if (props.SplitTextMatchType == btSplitTextMatchPattern.IsContainedIn)
+				else if (props.SplitTextMatchType == btSplitTextMatchPattern.Contains)
 				{
 					result = cellText.Contains(text);
 				}
@@ -326,7 +323,7 @@ namespace Valsavo
 			try
 			{
 				btCellType cellType = RangeUtilities.GetCellType(cell);
-				if (cellType == btCellType.Undefined)
+				if (cellType == btCellType.Blank)
 				{
 					return false;
 				}

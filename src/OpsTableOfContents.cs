@@ -379,16 +379,16 @@ namespace Valsavo
                                 }
 
                                 // get names on the sheet
-                                Names names = sheet.Names;
-                                if (names != null)
+                                Names sheetNames = sheet.Names;
+                                if (sheetNames != null)
                                 {
-                                    int nCount = names.Count;
+                                    int nCount = sheetNames.Count;
                                     for (int j = 1; j <= nCount; j++)
                                     {
                                         Name sharedName;
                                         try
                                         {
-                                            sharedName = names.Item(j, Type.Missing, Type.Missing);
+                                            sharedName = sheetNames.Item(j, Type.Missing, Type.Missing);
                                         }
                                         catch
                                         {
@@ -403,7 +403,7 @@ namespace Valsavo
                                             Utilities.MRCO(sharedName);
                                         }
                                     }
-                                    Utilities.MRCO(names);
+                                    Utilities.MRCO(sheetNames);
                                 }
 
                                 // get chart object(s) on the sheet
@@ -422,7 +422,7 @@ namespace Valsavo
                                         {
                                             continue;
                                         }
-                                        if (shape != null && shape.Type == MsoShapeType.msoChart)
+                                        if (shape != null && shape.Type == Microsoft.Office.Core.MsoShapeType.msoChart)
                                         {
                                             var shapeSubItem = new TOCSheetSubItem(shape, shVis);
                                             newSheetLevelGroup.SheetSubItems.Add(shapeSubItem);
@@ -478,8 +478,8 @@ namespace Valsavo
                     if (names != null)
                     {
                         TOCSheetLevelGroup nameGroup = new TOCSheetLevelGroup("Workbook Names", btSheetType.Sheet, true);
-                        int count = names.Count;
-                        for (int i = 1; i <= count; i++)
+                        int nameCount = names.Count;
+                        for (int i = 1; i <= nameCount; i++)
                         {
                             Name value;
                             try

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Valsavo.Ribbon;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Valsavo {

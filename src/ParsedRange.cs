@@ -227,6 +227,9 @@ namespace Valsavo
         {
             get { return _lastCol - _firstCol + 1; }
         }
+        //The width of the range in columns and its height in rows
+        public int RangeWidth => ColumnCount;
+        public int RangeHeight => RowCount;
         /// <summary>
         /// Indicates whether this is a present as a single cell - which means it's first and last are the same.
         /// </summary>
@@ -622,7 +625,7 @@ namespace Valsavo
     public static class ParsedRangeExt
     {
         #region Public Extension Methods
-        public static string GetMinimalRelativeAddress(ParsedRange prBase, ParsedRange prRelative)
+        public static string GetMinimalRelativeAddress(this ParsedRange prBase, ParsedRange prRelative)
         {
             string output;
             if (prBase.BookName != prRelative.BookName)
@@ -639,7 +642,7 @@ namespace Valsavo
             }
             return output;
         }
-        public static string GetMinimalRelativeCellAddress(ParsedRange prBase, ParsedRange prRelative, btRefType refType)
+        public static string GetMinimalRelativeCellAddress(this ParsedRange prBase, ParsedRange prRelative, btRefType refType)
         {
             string output;
             if (refType == btRefType.Absolute)
@@ -704,20 +707,20 @@ namespace Valsavo
             }
             return output;
         }
-        public static string GetMinimalRelativeCellAddress(ParsedRange prBase, Range relativeRange, btRefType refType)
+        public static string GetMinimalRelativeCellAddress(this ParsedRange prBase, Range relativeRange, btRefType refType)
         {
             ParsedRange prRelative = new ParsedRange(relativeRange);
             return GetMinimalRelativeCellAddress(prBase, prRelative, refType);
         }
 
-        public static string GetMinimalRelativeCellAddress(Range baseRange, Range relativeRange, btRefType refType)
+        public static string GetMinimalRelativeCellAddress(this Range baseRange, Range relativeRange, btRefType refType)
         {
             ParsedRange prBase = new ParsedRange(baseRange);
             ParsedRange prRelative = new ParsedRange(relativeRange);
             return GetMinimalRelativeCellAddress(prBase, prRelative, refType);
         }
 
-        public static btParsedRangeValidation IsParsedRangeStillValid(ParsedRange pr)
+        public static btParsedRangeValidation IsParsedRangeStillValid(this ParsedRange pr)
         {
             btParsedRangeValidation res = btParsedRangeValidation.Unknown;
             try

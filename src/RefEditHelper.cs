@@ -128,7 +128,7 @@ namespace Valsavo
                 }
 
                 if (targetRange != null)
-                    ParsedRange = new ParsedRange(targetRange, bFormatAsAbsolute: true);
+                    ParsedRange = new ParsedRange(targetRange);
                 else
                     SetFailSafeRange();
 
@@ -160,8 +160,8 @@ namespace Valsavo
 
                 if (intersectionRange != null)
                 {
-                    ParsedRange = new ParsedRange(intersectionRange, bFormatAsAbsolute: isAbsolute);
-                    _adjacentCell = RangeUtilities.GetCellBelowRange(intersectionRange);
+                    ParsedRange = new ParsedRange(intersectionRange);
+                    _adjacentCell = RangeUtilities.GetCellBelowRange(intersectionRange, btRefType.Relative);
                 }
                 else
                 {
@@ -239,7 +239,7 @@ namespace Valsavo
                     if (usedRange != null)
                     {
                         ParsedRange = new ParsedRange(usedRange);
-                        _adjacentCell = RangeUtilities.GetCellBelowRange(usedRange);
+                        _adjacentCell = RangeUtilities.GetCellBelowRange(usedRange, btRefType.Relative);
 
                         // dispose of Excel Interop objects
                         Utilities.MRCO(usedRange);

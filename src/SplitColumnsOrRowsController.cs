@@ -96,7 +96,7 @@ namespace Valsavo
 
             _refEditHelper.UpdateWindowHandle();
 
-            _frmRefEdit = new frmRefEdit(_refEditHelper, canSelectMultipleCells: false);
+            _frmRefEdit = new frmRefEdit(_refEditHelper, isNewRefEdit: false);
             _frmRefEdit.FormClosed += RefEdit_FormClosed;
 
             if (_refEditHelper.Window != null)

@@ -78,5 +78,30 @@ namespace Valsavo
 				EventLogger.LogEvent(ex);
 			}
 		}
+
+		/// <summary>
+		/// Tells Excel's error checking to leave the subtotal formulas alone: each one sums only
+		/// its own group, which Excel would otherwise flag as omitting adjacent cells or as
+		/// inconsistent with its neighbours.
+		/// </summary>
+		public void IgnoreFormulaErrors(List<string> cellAddresses)
+		{
+			foreach (string address in cellAddresses)
+			{
+				try
+				{
+					Excel.Range cell = XL.App.Range[address];
+					Excel.Errors errors = cell.Errors;
+					errors[Excel.XlErrorChecks.xlOmittedCells].Ignore = true;
+					errors[Excel.XlErrorChecks.xlInconsistentFormula].Ignore = true;
+					Utilities.MRCO(errors);
+					Utilities.MRCO(cell);
+				}
+				catch (Exception ex)
+				{
+					EventLogger.LogEvent(ex);
+				}
+			}
+		}
 	}
 }

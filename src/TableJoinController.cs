@@ -110,7 +110,7 @@ namespace Valsavo
 			// Only a normal close replaces the stored table; the picked range is wrapped in a new
 			// ParsedRange with the active book added.
 			if (_frmRefEdit.ClosedNormally) {
-				var parsed = new ParsedRange(_frmRefEdit.ParsedRange, isAddActiveBook: true);
+				var parsed = new ParsedRange(_frmRefEdit.ParsedRange, true);
 				if (_reSelector == btRefEditSelector.Input) {
 					_frm.ParsedRangeInput1 = parsed;
 				} else {

@@ -84,6 +84,7 @@ namespace Valsavo
     {
         Columns = 0,
         Rows = 1,
+        btDataColumns = Columns,
     }
 
     public enum btDistributionType
@@ -412,7 +413,8 @@ namespace Valsavo
         CellCount = 0,
         DataType = 1,
         NumberValue = 2,
-        TextMatch = 3
+        TextMatch = 3,
+        EveryNthRow = CellCount
     }
 
     public enum btSplitDataType
@@ -437,6 +439,7 @@ namespace Valsavo
     {
         Column = 0,
         Row = 1,
+        SplitColumns = Column,
     }
 
     public enum btSplitValueComparer
@@ -483,7 +486,8 @@ namespace Valsavo
     {
         LinkInItemListing = 0,
         LinkNextToItemListing = 1,
-        NoLink = 2
+        NoLink = 2,
+        LinkItemNames = LinkInItemListing
     }
 
     public enum btTrimOp

@@ -4,7 +4,6 @@
  * FormulaDescription, and btnOK_Click returns DialogResult.OK only once the formula box holds
  * non-blank text.
  */
-using Valsavo.Misc;
 using System;
 using System.Windows.Forms;
 
