@@ -72,7 +72,7 @@ namespace Valsavo.Tests
         public void Click(string itemName, params string[] waitFor)
         {
             var done = Begin(() => (FindItem(Host.Ribbon.Items, itemName) ?? throw new InvalidOperationException("no ribbon item " + itemName)).PerformClick());
-            Wait(done, waitFor);
+            Wait(done, waitFor, true);
         }
 
         /// <summary>Presses a button of an open form by name (or by its text for message boxes).</summary>
@@ -83,7 +83,7 @@ namespace Valsavo.Tests
                 var b = (ButtonBase)FindControl(FindForm(formName), button);
                 if (b is Button bb) bb.PerformClick(); else b.Select();
             });
-            Wait(done, waitFor);
+            Wait(done, waitFor, false);
         }
 
         /// <summary>Sets a control of an open form: text, checked state or number.</summary>
@@ -128,12 +128,12 @@ namespace Valsavo.Tests
             return done;
         }
 
-        void Wait(ManualResetEvent done, string[] waitFor, int ms = 30000)
+        void Wait(ManualResetEvent done, string[] waitFor, bool answerTrial, int ms = 30000)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
             while (!done.WaitOne(50))
             {
-                if (IsOpen("frmTrial")) { Press("frmTrial", "btnContinue"); continue; }
+                if (answerTrial && IsOpen("frmTrial")) { Press("frmTrial", "btnContinue"); continue; }
                 if (waitFor.Any(IsOpen)) return;
                 if (DateTime.Now > end)
                     throw new TimeoutException("the action did not end; open: " + string.Join(",", Ui(() => OpenForms().Select(f => f.Name + "/" + f.GetType().Name).ToArray())) + " " + MessageText());
