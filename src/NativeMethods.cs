@@ -28,8 +28,17 @@ namespace Valsavo
         public static Rectangle GetWindowRectangle(IntPtr hwnd)
         {
             RECT r = new RECT();
-            if (!GetWindowRect(hwnd, ref r))
+            try
             {
+                if (!GetWindowRect(hwnd, ref r))
+                {
+                    return Rectangle.Empty;
+                }
+            }
+            catch (Exception e)
+            {
+                // no user32 on this system (e.g. Mono on Linux): the window's place is not known
+                EventLogger.LogDebugEvent(e, "");
                 return Rectangle.Empty;
             }
 

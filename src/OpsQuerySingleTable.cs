@@ -47,38 +47,38 @@ namespace Valsavo
                 if (dataRows == 0 || columns.Count == 0)
                 {
                     dataRows = 0;
-                    Utilities.MRCO(table);
-                    return;
                 }
-
-                Worksheet sheet = CreateOutputSheet(queryProps);
-                Range anchor = sheet.Range["A1"];
-
-                // Copy each run of consecutive kept rows column by column, so formulas and formats
-                // come along.
-                for (int c = 0; c < columns.Count; c++)
+                else
                 {
-                    int column = columns[c].SourceIndexOffset + 1;
-                    int outRow = 0;
-                    foreach (int[] run in GetRuns(rows))
+                    Worksheet sheet = CreateOutputSheet(queryProps);
+                    Range anchor = sheet.Range["A1"];
+
+                    // Copy each run of consecutive kept rows column by column, so formulas and formats
+                    // come along.
+                    for (int c = 0; c < columns.Count; c++)
                     {
-                        Range first = (Range)table.Cells[run[0], column];
-                        Range last = (Range)table.Cells[run[1], column];
-                        Range source = table.Worksheet.Range[first, last];
-                        Range destination = anchor.Offset[outRow, c];
-                        source.Copy(destination);
-                        outRow += run[1] - run[0] + 1;
+                        int column = columns[c].SourceIndexOffset + 1;
+                        int outRow = 0;
+                        foreach (int[] run in GetRuns(rows))
+                        {
+                            Range first = (Range)table.Cells[run[0], column];
+                            Range last = (Range)table.Cells[run[1], column];
+                            Range source = table.Worksheet.Range[first, last];
+                            Range destination = anchor.Offset[outRow, c];
+                            source.Copy(destination);
+                            outRow += run[1] - run[0] + 1;
 
-                        Utilities.MRCO(destination);
-                        Utilities.MRCO(source);
-                        Utilities.MRCO(last);
-                        Utilities.MRCO(first);
+                            Utilities.MRCO(destination);
+                            Utilities.MRCO(source);
+                            Utilities.MRCO(last);
+                            Utilities.MRCO(first);
+                        }
                     }
-                }
 
-                FinishOutput(queryProps, sheet);
-                Utilities.MRCO(anchor);
-                Utilities.MRCO(sheet);
+                    FinishOutput(queryProps, sheet);
+                    Utilities.MRCO(anchor);
+                    Utilities.MRCO(sheet);
+                }
                 Utilities.MRCO(table);
             }
             catch (Exception ex)

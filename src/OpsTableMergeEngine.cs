@@ -398,7 +398,7 @@ namespace Valsavo
                             }
                             else
                             {
-                                dest.Value[Type.Missing] = src.Value[Type.Missing];
+                                dest.set_Value(Type.Missing, src.get_Value(Type.Missing));
                             }
                             if (src.NumberFormatLocal != null)
                             {

@@ -6,7 +6,7 @@
  * not resolve shows a message and keeps the picker open. A good one becomes ParsedRange, sets
  * ClosedNormally and closes. Cancel, Escape or the close box leave ClosedNormally false, so the
  * caller keeps its earlier range. The caller reads both in its FormClosed handler; the selection
- * handler is removed as the picker closes.
+ * handler is removed as the picker closes, and the sheet the tool started on is made active again.
  */
 using System;
 using System.ComponentModel;
@@ -94,7 +94,36 @@ namespace Valsavo.Forms
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             Unsubscribe();
+            ActivateOriginalSheet();
             base.OnFormClosed(e);
+        }
+
+        /// <summary>
+        /// The calling dialog's boxes hold addresses relative to the book and sheet the tool
+        /// started on (MinimalAddress), and it resolves them against the active sheet; so that
+        /// sheet is made active again when a pick moved to another one.
+        /// </summary>
+        private void ActivateOriginalSheet()
+        {
+            if (_parsedRange == null)
+                return;
+
+            try
+            {
+                Excel.Workbook book = XL.App.Workbooks[_parsedRange.BookNameOriginal];
+                Excel.Worksheet sheet = book.Worksheets[_parsedRange.SheetNameOriginal] as Excel.Worksheet;
+                if (sheet == null)
+                    return;
+
+                book.Activate();
+                sheet.Activate();
+                Utilities.MRCO(sheet);
+                Utilities.MRCO(book);
+            }
+            catch (Exception ex)
+            {
+                EventLogger.LogEvent(ex);
+            }
         }
 
         private void Unsubscribe()

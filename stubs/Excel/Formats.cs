@@ -451,6 +451,8 @@ namespace Microsoft.Office.Interop.Excel
             _range._ws.Touch();
         }
 
+        public int Type { get { return First.Type; } }
+        public string Formula1 { get { return First.Formula1; } }
         public bool IgnoreBlank { get { return First.IgnoreBlank; } set { Each(v => v.IgnoreBlank = value); } }
         public bool InCellDropdown { get { return First.InCellDropdown; } set { Each(v => v.InCellDropdown = value); } }
         public bool ShowInput { get { return First.ShowInput; } set { Each(v => v.ShowInput = value); } }
@@ -677,7 +679,7 @@ namespace Microsoft.Office.Interop.Excel
             return n;
         }
 
-        /// <summary>The number of empty cells (or cells holding empty text) in a range.</summary>
+        /// <summary>The number of empty cells (or cells holding empty text, typed or given by a formula) in a range.</summary>
         public double CountBlank(Range Arg1)
         {
             double n = 0;
@@ -685,7 +687,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 long filled = 0;
                 foreach (var kv in Arg1._ws.CellsIn(a))
-                    if (kv.Value.Formula != null || (kv.Value.Value != null && !(kv.Value.Value is string s && s.Length == 0))) filled++;
+                    if (kv.Value.Value != null ? !(kv.Value.Value is string s && s.Length == 0) : kv.Value.Formula != null) filled++;
                 n += a.Count - filled;
             }
             return n;

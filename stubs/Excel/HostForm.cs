@@ -30,6 +30,8 @@ namespace Microsoft.Office.Interop.Excel
             Text = "Workbook";
             Size = new Size(1100, 720);
             StartPosition = FormStartPosition.CenterScreen;
+            // made now: made later (when a task pane's list first asks for it) it rebinds the grid, which moves the selection to A1
+            BindingContext = new BindingContext();
 
             _sheetArea = new Panel { Dock = DockStyle.Fill, Name = "pnlSheet" };
 

@@ -444,6 +444,7 @@ namespace Microsoft.Office.Interop.Excel
         internal Comment _comment;
         internal LineFormat _line;
         internal bool _autoSize;
+        internal string _formula;   // a cell the shape's text is linked to ("=Sheet1!A1"), or null
 
         internal Shape(Worksheet ws, string name, MsoShapeType type, MsoAutoShapeType auto, float left, float top, float width, float height)
         {
@@ -495,8 +496,15 @@ namespace Microsoft.Office.Interop.Excel
 
         internal string Text
         {
-            get { return _comment != null ? _comment._text : _text; }
+            get { return _comment != null ? _comment._text : _formula != null ? LinkedText() : _text; }
             set { if (_comment != null) _comment._text = value ?? ""; else _text = value ?? ""; FitToText(); Changed(); }
+        }
+
+        /// <summary>The text of the cell the shape is linked to (its own text when the link no longer resolves).</summary>
+        string LinkedText()
+        {
+            try { return Convert.ToString((object)Microsoft.Office.Interop.Excel.Range.Resolve(_ws.App, _ws, _formula, null).CellAt(1, 1).Text); }
+            catch (COMException) { return _text; }
         }
 
         internal void FitToText()
@@ -624,6 +632,13 @@ namespace Microsoft.Office.Interop.Excel
         internal ShapeRange _range;
         public string Name { get { return _range.Count == 1 ? _range._shapes[0].Name : null; } }
         public ShapeRange ShapeRange { get { return _range; } }
+
+        /// <summary>The cell the drawing's text is linked to ("=Sheet1!$A$1"); empty text removes the link.</summary>
+        public string Formula
+        {
+            get { return _range.Count == 1 ? _range._shapes[0]._formula ?? "" : ""; }
+            set { foreach (var s in _range._shapes) { s._formula = string.IsNullOrEmpty(value) ? null : value; s.FitToText(); s._ws.Touch(); } }
+        }
 
         internal static DrawingObject For(ShapeRange r)
         {

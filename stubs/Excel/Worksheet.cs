@@ -171,6 +171,7 @@ namespace Microsoft.Office.Interop.Excel
         internal void Touch()
         {
             _wb.Saved = false;
+            Calc.Recalculate(App);
             App.ModelChanged();
         }
 
@@ -517,7 +518,7 @@ namespace Microsoft.Office.Interop.Excel
             var src = App._clipboard;
             if (src == null) throw XlRef.Error("Nothing has been copied.");
             var dest = Destination as Range ?? (_selection ?? CellRange(1, 1, 1, 1));
-            src.CopyTo(dest, XlPasteType.xlPasteAll, false, true);
+            src.CopyTo(dest, XlPasteType.xlPasteAll, false, false);
         }
     }
 
