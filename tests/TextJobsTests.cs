@@ -21,6 +21,16 @@ namespace Valsavo.Tests
             return s;
         }
 
+        /// <summary>Puts the rows at A1, selects the range, clicks the item and waits for its dialog.</summary>
+        static Session Open(string item, string form, string select, params object[][] rows)
+        {
+            var s = Session.Start();
+            s.Put("A1", rows);
+            s.Select(select);
+            s.Click(item, form);
+            return s;
+        }
+
         [Fact]
         public void TrimLeft()
         {
@@ -97,16 +107,6 @@ namespace Valsavo.Tests
                 Assert.Equal(new object[] { 1.0, 4.0, 2.0, 5.0, 3.0, 6.0, null },
                     new[] { "A1", "B1", "A2", "B2", "A3", "B3", "C1" }.Select(s.Get).ToArray());
             }
-        }
-
-        /// <summary>Puts the rows at A1, selects the range, clicks the item and waits for its dialog.</summary>
-        static Session Open(string item, string form, string select, params object[][] rows)
-        {
-            var s = Session.Start();
-            s.Put("A1", rows);
-            s.Select(select);
-            s.Click(item, form);
-            return s;
         }
 
         [Fact]
@@ -425,6 +425,30 @@ namespace Valsavo.Tests
                 s.Fill("frmAppend", "chkResetSeries", true);
                 s.Press("frmAppend", "btnOK");
                 Assert.Equal(new object[] { "a.a", null, "a.b", "b.c", null, null }, new[] { "A1", "B1", "C1", "A2", "B2", "C2" }.Select(s.Get).ToArray());
+            }
+        }
+
+        [Fact]
+        public void WholeColumnsAreCutToTheUsedRangeAndAnEmptySelectionChangesNothing()
+        {
+            using (var s = Run("rbUpperCase", "x", "y"))
+            {
+                s.Select("A:A");
+                s.Click("rbTrimLeft");
+                s.Click("rbLowerCase");
+                Assert.Equal("x", s.Get("A1"));
+
+                s.Select("A:B");
+                s.Click("rbChangeCaseTool", "frmChangeCase");
+                Assert.Equal("A1:A2", s.Control<TextBox>("frmChangeCase", "txtInputRange").Text);
+                s.Press("frmChangeCase", "btnCancel");
+                Assert.Equal("x", s.Get("A1"));
+
+                s.Select("D5:E6");
+                s.Click("rbSplitColumn", "frmSplitColumnsOrRows");
+                s.Press("frmSplitColumnsOrRows", "btnOK");
+                s.Click("rbTrimText");
+                Assert.Equal(new object[] { "x", "y", null, null }, new[] { "A1", "A2", "D5", "E5" }.Select(s.Get).ToArray());
             }
         }
     }

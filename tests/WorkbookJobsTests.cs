@@ -40,13 +40,19 @@ namespace Valsavo.Tests
             return text;
         }
 
-        /// <summary>Presses a button that closes the form, and waits until it has closed.</summary>
+        /// <summary>How many modal loops the UI thread is in (read on it).</summary>
+        static int Modals() => new System.Diagnostics.StackTrace().GetFrames()
+            .Count(f => f.GetMethod()?.Name == "ShowDialog" && f.GetMethod().DeclaringType == typeof(Form));
+
+        /// <summary>Presses a button that closes a modal form, and waits until the job has gone on past
+        /// it: its ShowDialog has returned, or the job has opened another form.</summary>
         static void Press(Session s, string form, string button = "btnOK")
         {
-            var f = Session.Ui(() => Application.OpenForms.Cast<Form>().Last(x => x.Visible && (x.Name == form || x.GetType().Name == form)));
+            var depth = Session.Ui(Modals);
+            var open = Session.Ui(() => Application.OpenForms.Cast<Form>().ToList());
             s.Press(form, button, "MessageBoxForm");
             var end = DateTime.Now.AddSeconds(15);
-            while (Session.Ui(() => f.Visible && !f.IsDisposed))
+            while (!Session.Ui(() => Modals() < depth || Application.OpenForms.Cast<Form>().Any(f => f.Visible && !open.Contains(f))))
             {
                 if (DateTime.Now > end) throw new TimeoutException(form + " did not close");
                 Thread.Sleep(50);
@@ -74,12 +80,7 @@ namespace Valsavo.Tests
         });
 
         /// <summary>Saves the active workbook in the test's folder.</summary>
-        string SaveActive(Session s, string file) => Session.Ui(() =>
-        {
-            string path = Path.Combine(_dir, file);
-            s.App.ActiveWorkbook.SaveAs(path);
-            return path;
-        });
+        void SaveActive(Session s, string file) => Session.Ui(() => s.App.ActiveWorkbook.SaveAs(Path.Combine(_dir, file)));
 
         /// <summary>Writes a workbook file holding one value in A1 (made in a new book, then closed).</summary>
         string MakeFile(Session s, string file, string a1) => Session.Ui(() =>
@@ -90,6 +91,13 @@ namespace Valsavo.Tests
             wb.SaveAs(path);
             wb.Close();
             return path;
+        });
+
+        /// <summary>Reads a workbook file as a fresh host would: its sheet names and the first sheet's A1.</summary>
+        static string ReadFile(string path) => Session.Ui(() =>
+        {
+            var wb = new Excel.Application().Workbooks.Open(path);
+            return string.Join(",", wb.Sheets.Cast<Excel.Worksheet>().Select(w => w.Name)) + ":" + ((Excel.Worksheet)wb.Sheets[1]).Range["A1"].Value2;
         });
 
         static void Check(Session s, string form, string list, int index, bool value) => Session.Ui(() =>
@@ -112,29 +120,6 @@ namespace Valsavo.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = fileNames;
             });
             Press(s, "DialogForm", "Open");
-        }
-
-        [Fact]
-        public void DebugProbe()
-        {
-            var log = new System.Text.StringBuilder();
-            using (var s = Session.Start())
-            {
-                Sheets(s, "A", "B");
-                Session.Ui(() => Sheet(s, "B").Visible = Excel.XlSheetVisibility.xlSheetHidden);
-                s.Click("rbQuickHide", "frmQuickHide");
-                Check(s, "frmQuickHide", "clbSheets", 0, false);
-                s.Press("frmQuickHide", "btnOK", "MessageBoxForm");
-                Answer(s, "at least one visible sheet");
-                log.AppendLine("items " + Session.Ui(() => string.Join(",", Enumerable.Range(0, 2).Select(i => s.Control<CheckedListBox>("frmQuickHide", "clbSheets").GetItemChecked(i)))));
-                s.Press("frmQuickHide", "btnShowAll");
-                log.AppendLine("items " + Session.Ui(() => string.Join(",", Enumerable.Range(0, 2).Select(i => s.Control<CheckedListBox>("frmQuickHide", "clbSheets").GetItemChecked(i)))));
-                log.AppendLine("open " + s.IsOpen("frmQuickHide") + " msg " + Message());
-                Press(s, "frmQuickHide");
-                log.AppendLine("open " + s.IsOpen("frmQuickHide") + " msg " + Message());
-                log.AppendLine("vis " + Session.Ui(() => Sheet(s, "A").Visible + " " + Sheet(s, "B").Visible));
-            }
-            File.WriteAllText("/tmp/p10a_dbg.txt", log.ToString());
         }
 
         // ---- File Navigation ----
@@ -216,9 +201,11 @@ namespace Valsavo.Tests
         {
             using (var s = Session.Start())
             {
-                s.Put("XFD1048576", new object[] { "last" });
+                s.Put("C1048576", new object[] { "last row" });
                 s.Click("rbGoNewRow");
                 Assert.Equal("A1048576", Selected(s));
+                Session.Ui(() => Book(s).Sheets.Add());
+                s.Put("XFD3", new object[] { "last column" });
                 s.Click("rbGoNewColumn");
                 Assert.Equal("XFD1", Selected(s));
             }
@@ -401,12 +388,9 @@ namespace Valsavo.Tests
                 s.Click("rbSaveWorksheets", "frmSaveWorksheets");
                 s.Fill("frmSaveWorksheets", "txtFolderPath", _dir);
                 Press(s, "frmSaveWorksheets");
-                foreach (var n in new[] { "North", "South" })
-                {
-                    var wb = Session.Ui(() => s.App.Workbooks.Open(Path.Combine(_dir, n + ".xlsx")));
-                    Assert.Equal(new[] { n }, SheetNames(s));
-                    Assert.Equal(n.Substring(0, 1).ToLower(), s.Get("A1"));
-                }
+                Assert.Equal("North:n", ReadFile(Path.Combine(_dir, "North.xlsx")));
+                Assert.Equal("South:s", ReadFile(Path.Combine(_dir, "South.xlsx")));
+                Assert.Equal(new[] { "Book1", "North.xlsx", "South.xlsx" }, BookNames(s));
             }
         }
 
@@ -457,9 +441,7 @@ namespace Valsavo.Tests
                 SaveActive(s, "Report.xlsx");
                 s.Click("rbSaveBackup", "MessageBoxForm");
                 Answer(s, "The backup has been saved");
-                string backup = Directory.GetFiles(_dir, "Report-*.xlsx").Single();
-                Session.Ui(() => s.App.Workbooks.Open(backup));
-                Assert.Equal("kept", s.Get("A1"));
+                Assert.Equal("Sheet1:kept", ReadFile(Directory.GetFiles(_dir, "Report-*.xlsx").Single()));
             }
         }
 

@@ -229,7 +229,7 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 int i = Convert.ToInt32((object)value);
-                Set(b => { if (i == (int)XlColorIndex.xlColorIndexNone) b.LineStyle = (int)XlLineStyle.xlLineStyleNone; else b.Color = i == (int)XlColorIndex.xlColorIndexAutomatic ? 0 : Palette.ColorOf(i); });
+                Set(b => { if (i == (int)XlColorIndex.xlColorIndexNone) b.LineStyle = (int)XlLineStyle.xlLineStyleNone; else b.Color = i == (int)XlColorIndex.xlColorIndexAutomatic || i == 0 ? 0 : Palette.ColorOf(i); });
             }
         }
         public dynamic TintAndShade { get { return Get(b => b.TintAndShade); } set { double v = Convert.ToDouble((object)value); Set(b => b.TintAndShade = v); } }

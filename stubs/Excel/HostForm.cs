@@ -116,7 +116,7 @@ namespace Microsoft.Office.Interop.Excel
                 if (ws == null) { _nameBox.Text = ""; _formulaBar.Text = ""; return; }
                 var used = ws.UsedRect();
                 int rows = Math.Max(MinRows, (used?.R2 ?? 0) + 20), cols = Math.Max(MinCols, (used?.C2 ?? 0) + 5);
-                if (ws._selection != null) { rows = Math.Max(rows, Math.Min(XlRef.MaxRows, ws._selection.First.R2 + 20)); cols = Math.Max(cols, Math.Min(XlRef.MaxCols, ws._selection.First.C2 + 5)); }
+                if (ws._selection != null) { rows = Math.Max(rows, Math.Min(XlRef.MaxRows, ws._selection.First.R1 + 20)); cols = Math.Max(cols, Math.Min(XlRef.MaxCols, ws._selection.First.C1 + 5)); }
                 rows = Math.Min(rows, 100000); cols = Math.Min(cols, 2000);
                 SetSize(rows, cols, ws);
                 _grid.Invalidate();

@@ -797,6 +797,8 @@ namespace Microsoft.Office.Interop.Excel
             Workbook target = (Before as ISheet)?.Book ?? (After as ISheet)?.Book ?? _wb;
             if (target == _wb)
             {
+                // before or after itself: the sheet stays where it is
+                if (Before == (object)this || After == (object)this) return;
                 _wb._sheets.Remove(this);
                 int at = _wb.InsertIndex(Before, After);
                 _wb._sheets.Insert(at < 0 ? _wb._sheets.Count : at, this);

@@ -479,6 +479,8 @@ namespace Microsoft.Office.Interop.Excel
             }
             if (target == _wb)
             {
+                // before or after itself: the sheet stays where it is
+                if (Before == (object)this || After == (object)this) return;
                 _wb._sheets.Remove(this);
                 int at = _wb.InsertIndex(Before, After);
                 _wb._sheets.Insert(at < 0 ? _wb._sheets.Count : at, this);
@@ -535,12 +537,12 @@ namespace Microsoft.Office.Interop.Excel
             set { object v = value; _set(v is bool b && !b ? (int?)null : Convert.ToInt32(v)); }
         }
 
-        public dynamic ColorIndex
+        public XlColorIndex ColorIndex
         {
-            get { var c = _get(); return c.HasValue ? (object)Palette.IndexOf(c.Value) : (object)(int)XlColorIndex.xlColorIndexNone; }
+            get { var c = _get(); return c.HasValue ? (XlColorIndex)Palette.IndexOf(c.Value) : XlColorIndex.xlColorIndexNone; }
             set
             {
-                int i = Convert.ToInt32((object)value);
+                int i = (int)value;
                 _set(i == (int)XlColorIndex.xlColorIndexNone || i == (int)XlColorIndex.xlColorIndexAutomatic ? (int?)null : Palette.ColorOf(i));
             }
         }
