@@ -72,19 +72,33 @@ namespace Valsavo.Tests
         public void Click(string itemName, params string[] waitFor)
         {
             var done = Begin(() => (FindItem(Host.Ribbon.Items, itemName) ?? throw new InvalidOperationException("no ribbon item " + itemName)).PerformClick());
+            _pending = done;
             Wait(done, waitFor, true);
         }
 
         /// <summary>Presses a button of an open form by name (or by its text for message boxes).</summary>
         public void Press(string formName, string button, params string[] waitFor)
         {
+            Form pressed = null;
+            var before = Ui(() => OpenForms());
             var done = Begin(() =>
             {
-                var b = (ButtonBase)FindControl(FindForm(formName), button);
+                pressed = FindForm(formName);
+                var b = (ButtonBase)FindControl(pressed, button);
                 if (b is Button bb) bb.PerformClick(); else b.Select();
             });
             Wait(done, waitFor, false);
+            // A modal dialog that closed hands back to the clicked job's code after its ShowDialog:
+            // wait until that code ends or opens another form.
+            var end = DateTime.Now.AddSeconds(10);
+            while (_pending != null && !_pending.WaitOne(50) && DateTime.Now < end)
+            {
+                if (Ui(() => pressed == null || pressed.Visible || OpenForms().Any(f => !before.Contains(f) || (f != pressed && f.Modal)))) break;
+            }
+            Ui(() => System.Windows.Forms.Application.DoEvents());
         }
+
+        ManualResetEvent _pending;
 
         /// <summary>Sets a control of an open form: text, checked state or number.</summary>
         public void Fill(string formName, string control, object value) => Ui(() =>
@@ -107,7 +121,7 @@ namespace Valsavo.Tests
 
         public string MessageText() => Ui(() => string.Join("\n", OpenForms()
             .Where(f => f.GetType().Name == "MessageBoxForm")
-            .Select(f => f.Text + ": " + string.Join(" ", All(f).OfType<Label>().Select(l => l.Text)))));
+            .Select(f => f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f))));
 
         public void WaitFor(string formName, int ms = 15000)
         {
