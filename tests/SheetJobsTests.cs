@@ -14,17 +14,12 @@ namespace Valsavo.Tests
 {
     public class SheetJobsTests
     {
-        /// <summary>The open message boxes: title, then text (Mono draws the text, so it is read from the form).</summary>
-        static string MessageBoxes() => Session.Ui(() => string.Join("\n", System.Windows.Forms.Application.OpenForms.Cast<Form>()
-            .Where(f => f.Visible && f.GetType().Name == "MessageBoxForm")
-            .Select(f => f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f))));
-
         /// <summary>Waits for a message box whose title or text holds the given words, then presses its button.</summary>
         static string Answer(Session s, string words, string button = "OK")
         {
             var end = DateTime.Now.AddSeconds(15);
             string text;
-            while (!(text = MessageBoxes()).Contains(words))
+            while (!(text = s.MessageText()).Contains(words))
             {
                 if (DateTime.Now > end) throw new TimeoutException("no message with '" + words + "'; open: " + text);
                 Thread.Sleep(50);

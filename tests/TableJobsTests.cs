@@ -47,11 +47,7 @@ namespace Valsavo.Tests
         static string Answer(Session s)
         {
             s.WaitFor("MessageBoxForm");
-            string text = Session.Ui(() =>
-            {
-                var f = Application.OpenForms.Cast<Form>().Last(x => x.Visible && x.GetType().Name == "MessageBoxForm");
-                return f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-            });
+            string text = s.MessageText();
             s.Press("MessageBoxForm", "OK");
             return text;
         }

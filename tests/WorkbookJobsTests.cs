@@ -20,18 +20,13 @@ namespace Valsavo.Tests
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
-        /// <summary>The open message boxes' captions and texts (Mono draws the text: it is no label).</summary>
-        static string Message() => Session.Ui(() => string.Join("\n", Application.OpenForms.Cast<Form>()
-            .Where(f => f.Visible && f.GetType().Name == "MessageBoxForm")
-            .Select(f => f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))));
-
         /// <summary>Waits for a message box whose text holds the given words, then presses its button
         /// and waits until it has closed, so that the job has gone on.</summary>
         static string Answer(Session s, string words, string button = "OK")
         {
             var end = DateTime.Now.AddSeconds(15);
             string text;
-            while (!(text = Message()).Contains(words))
+            while (!(text = s.MessageText()).Contains(words))
             {
                 if (DateTime.Now > end) throw new TimeoutException("no message with '" + words + "'; open: " + text);
                 Thread.Sleep(50);
