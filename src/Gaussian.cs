@@ -46,7 +46,7 @@ namespace Valsavo
         public int Next(int min, int max)
         {
             double mean = min + (max - min) / 2.0d;
-            double stddev = mean / 3.5;
+            double stddev = (mean - min) / 3.5;
             int retVal;
             do
             {
@@ -59,7 +59,7 @@ namespace Valsavo
         public double Next(double min, double max)
         {
             double mean = min + (max - min) / 2.0d;
-            double stddev = mean / _stdDev;
+            double stddev = (mean - min) / _stdDev;
             double retVal;
             do
             {

@@ -158,14 +158,14 @@ namespace Valsavo
                     else if (wordIndex > 0 && wordIndex < nameLength - 3)
                         name = name.Substring(0, wordIndex) + " Mc" + name.Substring(wordIndex + 3, 1).ToUpperInvariant();
                 }
-                else if (name.StartsWith("Mac") && !name.StartsWith("Mack"))
+                else if (name.StartsWith("Mac") && !name.StartsWith("Mack") && !IsMacException(name))
                 {
                     if (nameLength > 4)
                         name = "Mac" + name.Substring(3, 1).ToUpperInvariant() + name.Substring(4);
                     else if (nameLength > 3)
                         name = "Mac" + name.Substring(3, 1).ToUpperInvariant();
                 }
-                else if (name.Contains(" Mac") && !name.Contains(" Mack"))
+                else if (name.Contains(" Mac") && !name.Contains(" Mack") && !IsMacException(name.Substring(name.IndexOf(" Mac") + 1)))
                 {
                     wordIndex = name.IndexOf(" Mac");
 
@@ -188,6 +188,13 @@ namespace Valsavo
             }
 
             return name;
+        }
+
+        private bool IsMacException(string text)
+        {
+            // the word at the start of text is kept as a plain capitalized word when it is on the list
+            string word = text.Split(' ')[0];
+            return _macs.Exists(mac => string.Equals(mac, word, StringComparison.OrdinalIgnoreCase));
         }
 
         private string UncapitalizeChildOfNameParts(string name)

@@ -126,15 +126,21 @@ namespace Valsavo
             {
                 var range = RangeUtilities.GetFormulaCells(sheet);
                 if (range == null) return;
-                for (int i = 1; i <= range.Count; i++)
+                foreach (Excel.Range cell in range)
                 {
-                    Excel.Range cell = range[i] as Excel.Range;
-                    ParsedRange target = new ParsedRange(cell);
-                    foreach (Excel.Range source in cell.DirectPrecedents)
+                    try
                     {
-                        ParsedRange parsedSource = new ParsedRange(source);
-                        DependencySet ds = new DependencySet(parsedSource, target);
-                        _dependents.Add(ds);
+                        ParsedRange target = new ParsedRange(cell);
+                        foreach (Excel.Range source in cell.DirectPrecedents)
+                        {
+                            ParsedRange parsedSource = new ParsedRange(source);
+                            DependencySet ds = new DependencySet(parsedSource, target);
+                            _dependents.Add(ds);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        //don't stop: a cell without precedents is skipped
                     }
                     //clean up
                     Utilities.MRCO(cell);

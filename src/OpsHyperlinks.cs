@@ -330,7 +330,7 @@ namespace Valsavo
 							//	The format is =HYPERLINK("https://www.google.com/","Google")
 							//	however the https:// is optional.
 							retItem.HyperlinkType = btHyperlinkType.Unknown;
-							retItem.Name = lowerLinkPart;
+							retItem.Name = linkPart;
 							retItem.TextToDisplay = displayPart;
 
 							if ( lowerLinkPart.Length > 0 )
@@ -338,18 +338,20 @@ namespace Valsavo
 								if ( lowerLinkPart.StartsWith( "www." ) )
 								{
 									lowerLinkPart = "http://" + lowerLinkPart;
+									linkPart = "http://" + linkPart;
 								}
 
 								if ( lowerLinkPart.StartsWith( "http://" ) ||
+									lowerLinkPart.StartsWith( "https://" ) ||
 									lowerLinkPart.StartsWith( "ftp://" ) ||
 									lowerLinkPart.StartsWith( "udp://" ) ||
 									lowerLinkPart.StartsWith( "mailto" ) )
 								{
-									retItem.Address = lowerLinkPart;
+									retItem.Address = linkPart;
 								}
 								else if ( lowerLinkPart.StartsWith( "\\\\" ) )
 								{	//	\\ network path.
-									retItem.Address = lowerLinkPart;
+									retItem.Address = linkPart;
 								}
 								else
 								{	//	Can be either an internal anchor or
@@ -370,9 +372,9 @@ namespace Valsavo
 														System.Type.Missing, System.Type.Missing );
 													if ( tempName != null )
 													{
-														if ( tempName.Name == lowerLinkPart )
+														if ( tempName.Name.ToLowerInvariant() == lowerLinkPart )
 														{
-															retItem.SubAddress = lowerLinkPart;
+															retItem.SubAddress = linkPart;
 															found = true;
 														}
 													}
@@ -398,11 +400,11 @@ namespace Valsavo
 											out num );
 										if ( intOK )
 										{   //	Ends with a digit, like "A1", "AB1" or "A1000"
-											retItem.SubAddress = lowerLinkPart;
+											retItem.SubAddress = linkPart;
 										}
 										else
 										{
-											retItem.Address = lowerLinkPart;
+											retItem.Address = linkPart;
 										}
 									}
 								}

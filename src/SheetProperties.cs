@@ -57,7 +57,7 @@ namespace Valsavo
 						return true;
 					}
 
-					frmTrial frm = new frmTrial(monitor, "FlowBreeze");
+					frmTrial frm = new frmTrial(monitor, product);
 					frm.ShowDialog();
 
 					EvaluationDialogResult dlgResult = frm.EvaluationDialogResult;

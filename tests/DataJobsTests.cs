@@ -64,6 +64,7 @@ namespace Valsavo.Tests
                 Session.Ui(() =>
                 {
                     s.App.ActiveWorkbook.Styles.Add("Mine");
+                    s.Sheet.Range["A1"].Style = "Good";
                     s.App.ActiveWorkbook.Styles["Good"].Font.Bold = true;
                 });
                 s.Click("rbResetCellStyles", "MessageBoxForm");
@@ -76,6 +77,7 @@ namespace Valsavo.Tests
                     var styles = s.App.ActiveWorkbook.Styles.Cast<Excel.Style>().ToList();
                     Assert.DoesNotContain(styles, st => st.Name == "Mine");
                     Assert.False((bool)s.App.ActiveWorkbook.Styles["Good"].Font.Bold);
+                    Assert.False((bool)s.Sheet.Range["A1"].Font.Bold); // the cell that has the style takes it again
                 });
             }
         }
@@ -190,18 +192,21 @@ namespace Valsavo.Tests
         {
             using (var s = Session.Start())
             {
-                s.Put("B1", new object[] { 1 }, new object[] { 2 }, new object[] { 3 });
-                s.Select("B1:B3");
+                s.Put("B1", new object[] { 1 }, new object[] { 2 }, new object[] { 3 }, new object[] { 2 });
+                s.Select("B1:B4");
                 s.Click("rbDescriptiveStatistics", "frmDescriptiveStats");
                 s.Fill("frmDescriptiveStats", "chkSaveWorkbook", false);
                 s.Fill("frmDescriptiveStats", "chkAddLabels", true);
-                Check(s, "frmDescriptiveStats", "clbFunctions", 0, 11);
+                Check(s, "frmDescriptiveStats", "clbFunctions", 0, 3, 11, 13);
                 s.Press("frmDescriptiveStats", "btnOK");
-                Assert.Equal("Mean", s.Get("A5"));
-                Assert.Equal("=AVERAGE(B1:B3)", Formula(s, "B5"));
-                Assert.Equal(2.0, s.Get("B5"));
-                Assert.Equal("Sum", s.Get("A6"));
-                Assert.Equal("=SUM(B1:B3)", Formula(s, "B6"));
+                Assert.Equal("Mean", s.Get("A6"));
+                Assert.Equal("=AVERAGE(B1:B4)", Formula(s, "B6"));
+                Assert.Equal(2.0, s.Get("B6"));
+                Assert.Equal(new object[] { "Mode", 2.0 }, new[] { s.Get("A7"), s.Get("B7") });
+                Assert.Equal("Sum", s.Get("A8"));
+                Assert.Equal("=SUM(B1:B4)", Formula(s, "B8"));
+                // the normal margin: z(0.975) * STDEV.S / SQRT(COUNT)
+                Assert.Equal(1.959964 * Math.Sqrt(2.0 / 3) / 2, Convert.ToDouble(s.Get("B9")), 5);
             }
         }
 

@@ -242,7 +242,11 @@ namespace Valsavo.Tests
             using (var s = Session.Start())
             {
                 TwoBooks(s, new object[] { "same", 1 }, new object[] { "same", 2 });
+                string path = TempFile(".xlsx");
+                Session.Ui(() => s.App.Workbooks[2].SaveAs(path));
                 s.Click("rbWorksheetCompare", "frmCompareWorksheets");
+                // the active book, saved, is worksheet 2's book
+                Assert.Equal(Path.GetFileName(path), Session.Ui(() => s.Control<ComboBox>("frmCompareWorksheets", "cboBook2").Text));
                 s.Fill("frmCompareWorksheets", "chkSave", false);
                 s.Press("frmCompareWorksheets", "btnOK");
                 s.WaitFor("frmCompareNavigator");
@@ -494,6 +498,7 @@ namespace Valsavo.Tests
                 var click = ClickOwn(s, "rbUnorderedList");
                 s.WaitFor("frmTrial");
                 Assert.Matches(@"^This is day \d+ of your 30-day trial", s.Control<Label>("frmTrial", "lblDays").Text);
+                Assert.Equal("Thank you for evaluating Valsavo.", s.Control<Label>("frmTrial", "lblMessage").Text);
                 Assert.True(s.Control<Button>("frmTrial", "btnContinue").Enabled);
                 s.Press("frmTrial", "btnExit");
                 Assert.True(click.Wait(10000));

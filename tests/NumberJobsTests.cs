@@ -43,6 +43,18 @@ namespace Valsavo.Tests
                     Assert.Equal(Math.Round(v), v);
                 }
                 Assert.Null(s.Get("C1"));
+
+                // normal distribution: spread over the width of the range, not around its mean
+                s.Select("D1:D30");
+                s.Click("rbFillNumbers", "frmFillRandomValues");
+                s.Fill("frmFillRandomValues", "rdoNormal", true);
+                s.Fill("frmFillRandomValues", "txtMinValue", "-5");
+                s.Fill("frmFillRandomValues", "txtMaxValue", "5");
+                s.Fill("frmFillRandomValues", "numDecimalPlaces", 0);
+                s.Press("frmFillRandomValues", "btnOK");
+                var normal = Enumerable.Range(1, 30).Select(r => D(s.Get("D" + r))).ToList();
+                Assert.All(normal, v => Assert.InRange(v, -5, 5));
+                Assert.Contains(normal, v => v != 0);
             }
         }
 
@@ -184,6 +196,19 @@ namespace Valsavo.Tests
                     Assert.StartsWith("2020-03-", Text(s, "A" + r));
                 }
                 Assert.Null(s.Get("A6"));
+
+                // normal: most dates lie within two months of the middle of the year (uniform: a third)
+                s.Select("C1:C100");
+                s.Click("rbFillDates", "frmFillRandomDates");
+                s.Fill("frmFillRandomDates", "rdoNormal", true);
+                Session.Ui(() =>
+                {
+                    s.Control<DateTimePicker>("frmFillRandomDates", "dtpStartDate").Value = new DateTime(2020, 1, 1);
+                    s.Control<DateTimePicker>("frmFillRandomDates", "dtpEndDate").Value = new DateTime(2020, 12, 31);
+                });
+                s.Press("frmFillRandomDates", "btnOK");
+                double middle = new DateTime(2020, 7, 1).ToOADate();
+                Assert.True(Enumerable.Range(1, 100).Count(r => Math.Abs(D(s.Get("C" + r)) - middle) < 61) > 50);
             }
         }
 

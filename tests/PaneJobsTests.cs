@@ -225,6 +225,12 @@ namespace Valsavo.Tests
                 Assert.Equal("A1|A1\\C1|A1\\C1\\D1|B1|B1\\D1", Nodes(Find<TreeView>(pane, "tvwDependents")));
                 ClickInPane(s, pane, "btnLoadPrecedents");
                 Assert.Equal("D1|D1\\C1|D1\\C1\\A1|D1\\B1", Nodes(Find<TreeView>(pane, "tvwPrecedents")));
+
+                // formula cells in several areas, one of them without precedents
+                SetFormula(s, "A3", "=1+1");
+                SetFormula(s, "C3", "=SUM(A1:A3)");
+                ClickInPane(s, pane, "btnLoadDependents");
+                Assert.Contains("A1\\C3", Nodes(Find<TreeView>(pane, "tvwDependents")));
             }
         }
 
@@ -280,10 +286,13 @@ namespace Valsavo.Tests
             using (var s = Session.Start())
             {
                 SetFormula(s, "A1", "=HYPERLINK(\"http://example.com\",\"Example\")");
+                SetFormula(s, "A2", "=HYPERLINK(\"http://www.example.com/Docs/Alpha\",\"x\")");
+                SetFormula(s, "A3", "=HYPERLINK(\"https://www.example.com/report2024\",\"y\")");
                 s.Click("rbConvertHyperlinks", "MessageBoxForm");
-                Assert.Contains("1 hyperlink formula was converted", Answer(s, "Yes"));
+                Assert.Contains("3 hyperlink formulas were converted", Answer(s, "Yes"));
                 Assert.Equal("Example", s.Get("A1"));
-                Assert.Equal("http://example.com", Session.Ui(() => s.Sheet.Hyperlinks[1].Address));
+                Assert.Equal(new[] { "http://example.com", "http://www.example.com/Docs/Alpha", "https://www.example.com/report2024" },
+                    Session.Ui(() => s.Sheet.Hyperlinks.Cast<Excel.Hyperlink>().Select(h => h.Address).ToArray()));
             }
         }
         // ---- the rules and error paths these jobs rest on ----

@@ -195,11 +195,13 @@ namespace Valsavo.Tests
         [Fact]
         public void ChangeNameCases()
         {
-            using (var s = Open("rbNameCase", "frmNameCase", "A1:A2", R("JOHN O'NEIL"), R("mary smith")))
+            using (var s = Open("rbNameCase", "frmNameCase", "A1:A4", R("JOHN O'NEIL"), R("mary smith"), R("MARIA MACHADO"), R("angus macdonald")))
             {
                 s.Press("frmNameCase", "btnOK");
                 Assert.Equal("John O'Neil", s.Get("A1"));
                 Assert.Equal("Mary Smith", s.Get("A2"));
+                Assert.Equal("Maria Machado", s.Get("A3")); // on the list of Mac exceptions
+                Assert.Equal("Angus MacDonald", s.Get("A4"));
             }
         }
 

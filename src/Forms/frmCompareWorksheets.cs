@@ -30,7 +30,7 @@ namespace Valsavo.Forms
         private List<BookAndSheetItems> _bookAndSheetItems;
         private SUSettings _settings;
         /// <summary>
-        /// Compared with BookFullName, not BookName, when OnLoad looks for the active workbook.
+        /// Compared with BookName when OnLoad looks for the active workbook.
         /// </summary>
         private string _activeBookName;
         private string _activeSheetName;
@@ -55,7 +55,7 @@ namespace Valsavo.Forms
 
             try
             {
-                // If no item's full name matches the active book, index stays 0 and the first
+                // If no item's name matches the active book, index stays 0 and the first
                 // workbook becomes worksheet 2's book.
                 int index = 0;
                 bool activeBook = false;
@@ -70,7 +70,7 @@ namespace Valsavo.Forms
                     cboBook2.Items.Add(bookAndSheetItem.BookName);
 
                     // List active worksheet first in Right worksheet
-                    if (_activeBookName == bookAndSheetItem.BookFullName)
+                    if (_activeBookName == bookAndSheetItem.BookName)
                     {
                         index = i;
                         activeBook = true;

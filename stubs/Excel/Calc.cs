@@ -3,12 +3,14 @@
 // again and their results kept as the cells' values, as Excel's automatic calculation does. The
 // formula language covers operators (: % ^ * / + - & = <> < > <= >=), references to cells, areas,
 // whole rows or columns (on other sheets and books too), defined names and the common worksheet
-// functions; an unknown function gives #NAME?, a circular reference gives 0.
+// functions (the inverse normal and t distributions come from MathNet.Numerics); an unknown
+// function gives #NAME?, a circular reference gives 0.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using MathNet.Numerics.Distributions;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -365,6 +367,9 @@ namespace Microsoft.Office.Interop.Excel
                     case "VAR": case "VAR.S": return Agg(args, false, xs => Spread(xs, true, false));
                     case "VARP": case "VAR.P": return Agg(args, false, xs => Spread(xs, false, false));
                     case "SKEW": return Agg(args, false, Skew);
+                    case "MODE": case "MODE.SNGL": return Agg(args, false, Mode);
+                    case "CONFIDENCE": case "CONFIDENCE.NORM": return Confidence(num(0, 0), num(1, 0), num(2, 0), false);
+                    case "CONFIDENCE.T": return Confidence(num(0, 0), num(1, 0), num(2, 0), true);
                     case "KURT": return Agg(args, false, Kurt);
                     case "SUBTOTAL": return Subtotal(args);
                     case "ABS": return Math1(num(0, 0), Math.Abs);
@@ -592,6 +597,25 @@ namespace Microsoft.Office.Interop.Excel
             double m = xs.Average();
             double v = xs.Sum(x => (x - m) * (x - m)) / (sample ? n - 1 : n);
             return root ? Math.Sqrt(v) : v;
+        }
+
+        /// <summary>The most frequent number, the first of them in order where several are as frequent; #N/A when none repeats.</summary>
+        static object Mode(List<double> xs)
+        {
+            var most = xs.GroupBy(x => x).OrderByDescending(g => g.Count()).FirstOrDefault();
+            return most == null || most.Count() < 2 ? (object)Err("#N/A") : most.Key;
+        }
+
+        /// <summary>The margin of the confidence interval for alpha, standard deviation and size: from the normal
+        /// distribution, or from Student's t with size - 1 degrees of freedom.</summary>
+        static object Confidence(object alpha, object sd, object size, bool studentT)
+        {
+            foreach (var v in new[] { alpha, sd, size }) if (v is ErrorValue) return v;
+            double a = (double)alpha, s = (double)sd, n = Math.Floor((double)size);
+            if (a <= 0 || a >= 1 || s <= 0 || n < 1) return Err("#NUM!");
+            if (studentT && n == 1) return Err("#DIV/0!");
+            double z = studentT ? StudentT.InvCDF(0, 1, n - 1, 1 - a / 2) : Normal.InvCDF(0, 1, 1 - a / 2);
+            return z * s / Math.Sqrt(n);
         }
 
         static object Skew(List<double> xs)

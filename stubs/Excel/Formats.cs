@@ -290,7 +290,7 @@ namespace Microsoft.Office.Interop.Excel
         void SetAccent(int color) { _fmt.InteriorColor = color; _fmt.Pattern = 1; _fmt.FontColor = 0xFFFFFF; _fmt.FontColorAuto = false; }
 
         /// <summary>Changes the style, and the same way every cell that has it (as Excel does when a style is modified).</summary>
-        void Apply(Action<CellFormat> change)
+        internal void Apply(Action<CellFormat> change)
         {
             change(_fmt);
             foreach (var ws in _wb._sheets.OfType<Worksheet>())
@@ -375,7 +375,7 @@ namespace Microsoft.Office.Interop.Excel
             foreach (var st in other._styles)
             {
                 var mine = Find(st._name);
-                if (mine != null) { mine._fmt = st._fmt.Clone(); continue; }
+                if (mine != null) { mine._fmt = st._fmt.Clone(); mine.Apply(mine.ApplyTo); continue; }
                 var copy = new Style(_wb, st._name, st._builtIn) { _fmt = st._fmt.Clone() };
                 _wb._styles.Add(copy);
             }
