@@ -214,6 +214,30 @@ namespace Valsavo
                                         bDone = true;
                                     }
                                 }
+                                else if (valueType == btRangeValueType.Date)
+                                {
+                                    if (RangeUtilities.GetCellType(sheetCell) == btCellType.Date)
+                                    {
+                                        bFoundDataType = true;
+                                        lastNonBlankColumn = column;
+                                    }
+                                    else
+                                    {
+                                        bDone = true;
+                                    }
+                                }
+                                else if (valueType == btRangeValueType.Text)
+                                {
+                                    if (RangeUtilities.GetCellType(sheetCell) == btCellType.Text)
+                                    {
+                                        bFoundDataType = true;
+                                        lastNonBlankColumn = column;
+                                    }
+                                    else
+                                    {
+                                        bDone = true;
+                                    }
+                                }
                                 else
                                 {
                                     bFoundDataType = true;
