@@ -1072,7 +1072,7 @@ namespace Valsavo
             {
                 if (sheet.Name.ToLowerInvariant() == name.ToLowerInvariant()) return;
 
-                List<string> items = BookUtilities.GetWorksheetAndChartNameList(book);
+                HashSet<string> items = new HashSet<string>(BookUtilities.GetWorksheetAndChartNameList(book), StringComparer.OrdinalIgnoreCase);
                 if (!items.Contains(name))
                 {
                     sheet.Name = name;
