@@ -57,6 +57,8 @@ namespace Valsavo
                 Font fnt = cell.Font;
                 if (fnt != null)
                 {
+                    try
+                    {
                     fnt.Name = this.Name;
                     fnt.Size = this.Size;
                     fnt.Bold = this.Bold;
@@ -78,7 +80,11 @@ namespace Valsavo
                     {
                         fnt.Color = this.FontColor;
                     }           
-                    Utilities.MRCO(fnt);
+                    }
+                    finally
+                    {
+                        Utilities.MRCO(fnt);
+                    }
                 }
             }
             catch (Exception e)
@@ -121,6 +127,8 @@ namespace Valsavo
                 Interior cellInterior = cell.Interior;
                 if (cellInterior != null)
                 {
+                    try
+                    {
                     // This IF preserves the ColorIndex when the interior color is not based on the Color property.
                     // Color reflects a color that has been set by the user.
                     // For some reason, if you set ColorIndex to 1 and then assign a Color property
@@ -134,7 +142,11 @@ namespace Valsavo
                     {
                         cellInterior.Color = this.CellColor;
                     }
-                    Utilities.MRCO(cellInterior);
+                    }
+                    finally
+                    {
+                        Utilities.MRCO(cellInterior);
+                    }
                 }
             }
             catch (Exception e)
