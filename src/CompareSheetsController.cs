@@ -113,6 +113,8 @@ namespace Valsavo
                     }
                 }
                 
+                v.Dispose();
+
                 if (PerformedAction && this._compareProps != null)
                 {
                     // Save OLEColor to settings for future OLE Color settings
