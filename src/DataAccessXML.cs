@@ -18,9 +18,10 @@ namespace Valsavo
                 string addinSettingsFile = Path.Combine(FileLocations.GetLocalAppDataPath(), SETTINGS_FILE_NAME);
 
                 XmlSerializer serializer = new XmlSerializer(typeof(SUSettings));
-                TextWriter writer = new StreamWriter(addinSettingsFile, false, Encoding.UTF8);
-                serializer.Serialize(writer, settings);
-                writer.Close();
+                using (TextWriter writer = new StreamWriter(addinSettingsFile, false, Encoding.UTF8))
+                {
+                    serializer.Serialize(writer, settings);
+                }
             }
             catch (Exception e)
             {
