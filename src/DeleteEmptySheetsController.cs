@@ -43,6 +43,7 @@ namespace Valsavo
             catch (Exception e0)
             {
                 EventLogger.LogEvent(e0);
+                cancelled = true;
             }
 
             // Operation was not cancelled
