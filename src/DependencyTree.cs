@@ -82,7 +82,7 @@ namespace Valsavo
                 }
                 else
                 {
-                    result = result || ConditionallyAddChildNode(childNode, newNode);
+                    result = ConditionallyAddChildNode(childNode, newNode) || result;
                 }
             }
             return result;
