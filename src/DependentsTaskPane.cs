@@ -615,7 +615,7 @@ namespace Valsavo
 
 		private void UpdateActiveTreeview()
 		{
-			if (tabDependencies.SelectedIndex == 1)
+			if (tabDependencies.SelectedIndex == 0)
 			{
 				//Precedents tab selected
 				if (tvwPrecedents.Nodes.Count > 0 && tvwPrecedents.SelectedNode != null)
