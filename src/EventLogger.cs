@@ -64,8 +64,8 @@ namespace Valsavo
                 // Compose the text for the log message.
                 string eol = Environment.NewLine;
                 string msg = string.IsNullOrEmpty(GetCultureInfo())
-                    ? ex + eol + GetVersionInfo()
-                    : ex + eol + GetCultureInfo() + eol + GetVersionInfo();
+                    ? ex + eol + info + eol + GetVersionInfo()
+                    : ex + eol + info + eol + GetCultureInfo() + eol + GetVersionInfo();
 
                 // Check to make sure the same event is not already in the log
                 string log = ReadLog();
@@ -227,7 +227,7 @@ namespace Valsavo
             }
 
             // check for Windows 10 using registry info
-            if (String.Equals(osName, "Unknown", StringComparison.Ordinal)) {
+            if (String.Equals(osName, "Unknown", StringComparison.Ordinal) || String.Equals(osName, "Windows 8", StringComparison.Ordinal)) {
                 if (IsWindows10())
                     osName = @"Windows 10";
             }
@@ -241,7 +241,7 @@ namespace Valsavo
         /// <returns></returns>
         private static bool IsWindows10() {
             try {
-                var reg = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion");
+                using (var reg = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion"))
                 if (reg != null) {
                     string ProductName = (string)reg.GetValue("ProductName");
                     bool win10 = ProductName.StartsWith("Windows 10");
