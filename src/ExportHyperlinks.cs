@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Net;
 
 namespace Valsavo
 {
@@ -79,7 +80,7 @@ namespace Valsavo
                 y2 = int.MaxValue;
             }
 
-            string element = string.Format("<area shape='rect' coords='{0}, {1}, {2}, {3}' href='{4}' alt='{5}' />", x1, y1, x2, y2, this.LinkPath, this.AltText);
+            string element = string.Format("<area shape='rect' coords='{0}, {1}, {2}, {3}' href='{4}' alt='{5}' />", x1, y1, x2, y2, WebUtility.HtmlEncode(this.LinkPath), WebUtility.HtmlEncode(this.AltText));
 
             return element;
         }
