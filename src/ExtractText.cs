@@ -292,6 +292,7 @@ namespace Valsavo
 
                 // LinkToCell selects shapes, so this leaves the first output cell selected instead
                 // of the last linked shape.
+                dstSheet.Activate();
                 dstRange.Select();
 
                 // Release excel object(s)
@@ -329,6 +330,14 @@ namespace Valsavo
                 shp = shapes.Item(shapeName) as Shape;
                 if (shp != null)
                 {
+                    // The shape can only be selected while its own sheet is active.
+                    var shpSheet = shp.Parent as Worksheet;
+                    if (shpSheet != null)
+                    {
+                        shpSheet.Activate();
+                        Utilities.MRCO(shpSheet);
+                    }
+
                     // One-element argument array for InvokeMember: "=" followed by the cell's full
                     // address as built by RangeUtilities.GetFullAddress.
                     object[] linkToCell = new object[] { "=" + RangeUtilities.GetFullAddress(range) };
