@@ -15,8 +15,8 @@ using System.Drawing;
 namespace Valsavo.Forms
 {
     /// <summary>
-    /// Every handler and helper catches its own exceptions and logs them through EventLogger, so a
-    /// failing cell leaves the window open rather than throwing into the host.
+    /// Every handler and helper logs its exceptions through EventLogger and every handler catches
+    /// them, so a failing cell leaves the window open rather than throwing into the host.
     /// </summary>
     public class frmCompareNavigator : Form
     {
@@ -401,14 +401,22 @@ namespace Valsavo.Forms
                     lvwChanges.BeginUpdate();
 
                     // Runs from the last row to the first; no rows are removed, so every row is
-                    // copied and marked.
+                    // attempted and marked once copied.
                     for (int i = lvwChanges.Items.Count - 1; i >= 0; i--)
                     {
                         var item = lvwChanges.Items[i];
                         var changedCell = item.Tag as ChangedCell;
                         if (changedCell != null)
                         {
-                            CopyChangedCell(changedCell, from1To2);
+                            try
+                            {
+                                CopyChangedCell(changedCell, from1To2);
+                            }
+                            catch (Exception)
+                            {
+                                // CopyChangedCell has logged the error; this row stays unmarked.
+                                continue;
+                            }
                             if (item.SubItems != null && item.SubItems.Count > 1)
                             {
                                 item.SubItems[1].Text = "Updated";
@@ -478,8 +486,16 @@ namespace Valsavo.Forms
                 {
                     if (fromCell.Value2 != null)
                     {
-                        // Range.Copy with a destination copies the whole cell, not only its value.
-                        fromCell.Copy(toCell);
+                        // Sheet 2 carries the difference highlighting, so from it only the values are pasted.
+                        if (from1To2)
+                        {
+                            fromCell.Copy(toCell);
+                        }
+                        else
+                        {
+                            fromCell.Copy();
+                            toCell.PasteSpecial(Microsoft.Office.Interop.Excel.XlPasteType.xlPasteValues);
+                        }
                     }
                     else
                     {
@@ -517,6 +533,7 @@ namespace Valsavo.Forms
             catch (Exception ex)
             {
                 EventLogger.LogEvent(ex);
+                throw;
             }
         }
 
