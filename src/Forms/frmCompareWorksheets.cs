@@ -279,10 +279,12 @@ namespace Valsavo.Forms
         {
             try
             {
-                var frmColorPick = new frmColorPick(_colors);
-                if (frmColorPick.ShowDialog(this) == DialogResult.OK)
+                using (var frmColorPick = new frmColorPick(_colors))
                 {
-                    pictureBox.BackColor = frmColorPick.SelectedDotNetColor;
+                    if (frmColorPick.ShowDialog(this) == DialogResult.OK)
+                    {
+                        pictureBox.BackColor = frmColorPick.SelectedDotNetColor;
+                    }
                 }
             }
             catch (Exception ex)
