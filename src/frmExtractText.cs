@@ -362,6 +362,7 @@ namespace Valsavo
 
 		private void frmExtractText_HelpButtonClicked(object sender, CancelEventArgs e)
 		{
+			e.Cancel = true;
 			HelpLoader.OpenHelpPage(this, btsHelpTopic.ExtractText);
 		}
 

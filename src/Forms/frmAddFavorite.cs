@@ -120,6 +120,7 @@ namespace Valsavo.Forms
 
         private void frmAddFavorite_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.Favorites);
         }
 

@@ -82,6 +82,7 @@ namespace Valsavo.Forms
 
         private void frmAddFormula_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.Favorites);
         }
     }

@@ -268,6 +268,7 @@ namespace Valsavo.Forms
 
         private void frmAddWorksheets_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.InsertMultipleWorksheets);
         }
 

@@ -266,6 +266,7 @@ namespace Valsavo.Forms
 
         private void frmAdvancedTrim_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.AdvancedTrimTool);
         }
 

@@ -187,6 +187,7 @@ namespace Valsavo.Forms
 
         private void frmAppend_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.AppendPrependText);
         }
 

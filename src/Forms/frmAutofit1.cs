@@ -110,6 +110,7 @@ namespace Valsavo.Forms
 
         private void frmAutofit_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.AutofitRowsandColumns);
         }
     }

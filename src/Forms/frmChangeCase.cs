@@ -126,6 +126,7 @@ namespace Valsavo.Forms
 
         private void frmChangeCase_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.ChangeCaseTool);
         }
 

@@ -163,6 +163,7 @@ namespace Valsavo.Forms
 
         private void frmChangeDate_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, _isTextToDate ? btsHelpTopic.ConvertTexttoDate : btsHelpTopic.ChangeDateFormats);
         }
 

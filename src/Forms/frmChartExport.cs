@@ -114,6 +114,7 @@ namespace Valsavo.Forms
 
         private void frmChartExport_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SaveCharttoImageFile);
         }
 

@@ -127,6 +127,7 @@ namespace Valsavo.Forms
 
         private void frmClearFormats_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SelectivelyClearFormats);
         }
 

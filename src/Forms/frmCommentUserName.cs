@@ -92,6 +92,7 @@ namespace Valsavo.Forms
 
         private void frmCommentUserName_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.RemoveUserName);
         }
 

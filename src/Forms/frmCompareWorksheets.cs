@@ -350,6 +350,7 @@ namespace Valsavo.Forms
 
         private void frmCompareWorksheets_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.CompareWorksheets);
         }
 

@@ -178,6 +178,7 @@ namespace Valsavo.Forms
 
         private void frmCompareWorksheetsReport_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.WorksheetComparisonReport);
         }
 

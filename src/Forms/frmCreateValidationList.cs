@@ -230,6 +230,7 @@ namespace Valsavo.Forms
 
         private void frmCreateValidationList_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.CreateValidationDropdownLis);
         }
 

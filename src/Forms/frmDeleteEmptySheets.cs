@@ -80,6 +80,7 @@ namespace Valsavo.Forms
 
         private void frmDeleteEmptySheets_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.RemoveEmptyWorksheets);
         }
 

@@ -176,6 +176,7 @@ namespace Valsavo.Forms
 
         private void frmDescriptiveStats_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.DescriptiveStatistics);
         }
 

@@ -79,6 +79,7 @@ namespace Valsavo.Forms
 
         private void frmEventViewer_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.LogFiles);
         }
     }

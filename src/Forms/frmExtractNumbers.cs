@@ -194,6 +194,7 @@ namespace Valsavo.Forms
 
         private void frmExtractNumbers_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.RemoveNonNumericCharacters);
         }
 

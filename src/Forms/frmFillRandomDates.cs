@@ -164,6 +164,7 @@ namespace Valsavo.Forms
 
         private void frmFillRandomDates_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.FillRangewithRandomDates);
         }
 

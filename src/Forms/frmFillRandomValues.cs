@@ -174,6 +174,7 @@ namespace Valsavo.Forms
 
         private void frmFillRandomValues_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.FillRangewithRandomNumbers);
         }
 

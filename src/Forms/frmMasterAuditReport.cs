@@ -118,6 +118,7 @@ namespace Valsavo.Forms
 
         private void frmMasterAuditReport_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.MasterAuditReport);
         }
 

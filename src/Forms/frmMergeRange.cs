@@ -273,6 +273,7 @@ namespace Valsavo.Forms
 
         private void frmMergeRange_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+			e.Cancel = true;
 			if (this.IsColumnMerge)
 			{
                 HelpLoader.OpenHelpPage(this, btsHelpTopic.MergeColumns);

@@ -189,6 +189,7 @@ namespace Valsavo.Forms
 
         private void frmNameCase_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.ChangeNameCase);
         }
 

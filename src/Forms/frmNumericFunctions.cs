@@ -236,6 +236,7 @@ namespace Valsavo.Forms
 
         private void frmNumericFunctions_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.PerformMathOperationsinPla);
         }
 

@@ -104,6 +104,7 @@ namespace Valsavo.Forms
 
         private void frmQuickHide_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.QuickHideUnhideSheets);
         }
 

@@ -87,6 +87,7 @@ namespace Valsavo.Forms
 
         private void frmQuickProtect_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.QuickProtect);
         }
 

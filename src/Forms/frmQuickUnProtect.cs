@@ -61,6 +61,7 @@ namespace Valsavo.Forms
 
         private void frmQuickUnProtect_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.QuickUnprotect);
         }
 

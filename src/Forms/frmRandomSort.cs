@@ -110,6 +110,7 @@ namespace Valsavo.Forms
 
         private void frmRandomSort_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.PerformRandomSort);
         }
 

@@ -132,6 +132,7 @@ namespace Valsavo.Forms
 
         private void frmRangeExport_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SaveRangetoImageFile);
         }
 

@@ -186,6 +186,7 @@ namespace Valsavo.Forms
 
         private void frmRefEdit_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.RangeSelector);
         }
 

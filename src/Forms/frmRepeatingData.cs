@@ -122,6 +122,7 @@ namespace Valsavo.Forms
 
         private void frmRepeatingData_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             if (_opType == btRepeatingDataOperation.Fill)
                 HelpLoader.OpenHelpPage(this, btsHelpTopic.FillRepeatingData);
             else

@@ -48,6 +48,7 @@ namespace Valsavo.Forms
 
         private void frmRoundNumbers_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.RoundtoXDecimals);
         }
 

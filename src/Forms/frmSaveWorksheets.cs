@@ -252,6 +252,7 @@ namespace Valsavo.Forms
 
         private void frmSaveWorksheets_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SaveWorksheetstoSeparateFi);
         }
 

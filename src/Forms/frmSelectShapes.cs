@@ -236,6 +236,7 @@ namespace Valsavo.Forms
 
         private void frmSelectShapes_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.ShapeSelectionTool);
         }
 

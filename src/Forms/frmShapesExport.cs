@@ -177,6 +177,7 @@ namespace Valsavo.Forms
 
         private void frmShapesExport_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SaveShapestoImageFile);
         }
 

@@ -197,6 +197,7 @@ namespace Valsavo.Forms
 
         private void frmSplitColumnsOrRows_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             if (_splitType == btSplitType.Column)
                 HelpLoader.OpenHelpPage(this, btsHelpTopic.SplitColumn);
             else

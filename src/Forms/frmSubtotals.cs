@@ -247,6 +247,7 @@ namespace Valsavo.Forms
 
         private void frmSubtotals_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.Subtotals);
         }
 

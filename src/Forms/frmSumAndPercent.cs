@@ -153,6 +153,7 @@ namespace Valsavo.Forms
 
         private void frmSumAndPercent_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SumandPercentages);
         }
 

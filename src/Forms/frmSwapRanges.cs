@@ -136,6 +136,7 @@ namespace Valsavo.Forms
 
         private void frmSwapRanges_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SwapRanges);
         }
 

@@ -214,6 +214,7 @@ namespace Valsavo.Forms
 
         private void frmTOC_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.CreateTableofContents);
         }
 

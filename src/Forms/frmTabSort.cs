@@ -264,6 +264,7 @@ namespace Valsavo.Forms
 
         private void frmTabSort_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.SortSheetTabs);
         }
 

@@ -180,6 +180,7 @@ namespace Valsavo.Forms
 
         private void frmTableExtractData_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             if (_extractionType == btQueryExtractionType.FilteredRows)
                 HelpLoader.OpenHelpPage(this, btsHelpTopic.ExtractFilteredData);
             else if (_extractionType == btQueryExtractionType.ExtractColumns)

@@ -238,6 +238,7 @@ namespace Valsavo.Forms
 
         private void frmTableMergeData_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.MergeTables);
         }
 

@@ -107,6 +107,7 @@ namespace Valsavo.Forms
 
         private void frmUnhideNames_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.HideUnhideNamedRanges);
         }
 

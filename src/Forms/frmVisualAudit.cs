@@ -108,6 +108,7 @@ namespace Valsavo.Forms
 
         private void frmVisualAudit_HelpButtonClicked(object sender, CancelEventArgs e)
         {
+            e.Cancel = true;
             HelpLoader.OpenHelpPage(this, btsHelpTopic.VisualAudit);
         }
 
