@@ -133,7 +133,10 @@ namespace Valsavo.Forms
         this.cboBook1.SelectedIndexChanged += new EventHandler(this.cboBook1_SelectedIndexChanged);
         this.cboSheet1.SelectedIndexChanged += new EventHandler(this.cboSheet1_SelectedIndexChanged);
 
-        this.cboSheet1.SelectedIndex = index3;
+        if (this.cboSheet1.Items.Count > 0)
+          this.cboSheet1.SelectedIndex = index3;
+        else
+          cboBook1_SelectedIndexChanged(this.cboBook1, EventArgs.Empty);
       }
       catch (Exception ex)
       {
@@ -255,6 +258,23 @@ namespace Valsavo.Forms
             this.cboBook1.SelectedIndexChanged -= new EventHandler(this.cboBook1_SelectedIndexChanged);
             this.cboBook1.SelectedItem = this._parsedRangeInput.BookName;
             this.cboBook1.SelectedIndexChanged += new EventHandler(this.cboBook1_SelectedIndexChanged);
+            string selectedBook = this.cboBook1.SelectedItem.ToString();
+            this.cboSheet1.SelectedIndexChanged -= new EventHandler(this.cboSheet1_SelectedIndexChanged);
+            this.cboSheet1.Items.Clear();
+            foreach (BookAndWorksheetItems items in this._bookAndWorksheetItems)
+            {
+              if (items.VisibleWorksheetCount > 0 && items.BookName == selectedBook)
+              {
+                foreach (WorksheetItem worksheetItem in items.WorksheetItems)
+                {
+                  if (worksheetItem.Visible)
+                    this.cboSheet1.Items.Add(worksheetItem.Name);
+                }
+                break;
+              }
+            }
+            this.cboSheet1.SelectedItem = this._parsedRangeInput.SheetName;
+            this.cboSheet1.SelectedIndexChanged += new EventHandler(this.cboSheet1_SelectedIndexChanged);
           }
           if (this.cboSheet1.SelectedItem != null && this.cboSheet1.SelectedItem.ToString() !=
             this._parsedRangeInput.SheetName)
