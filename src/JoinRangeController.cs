@@ -209,7 +209,7 @@ namespace Valsavo
                     Utilities.MRCO(xlRangeOutput);
 
                     EventLogger.LogUsage(AnalyticsEventNames.JoinRanges,
-                        new { Columns = outputRange.RangeWidth, Rows = outputRange.RangeHeight, Direction = e });
+                        new { Columns = outputRange.RangeWidth, Rows = outputRange.RangeHeight, Direction = isColumnMerge });
                 }
 
                 // Runs after every close, whether or not the join ran.
