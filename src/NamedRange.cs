@@ -16,14 +16,15 @@ namespace Valsavo
         public NamedRange(Microsoft.Office.Interop.Excel.Name name)
         {
             this.Name = name.Name;
-            this.Value = name.Value.Replace("=", string.Empty);
-            this.RefersTo = name.RefersTo.ToString().Replace("=", string.Empty);
+            this.Value = name.Value.StartsWith("=") ? name.Value.Substring(1) : name.Value;
+            string refersTo = name.RefersTo.ToString();
+            this.RefersTo = refersTo.StartsWith("=") ? refersTo.Substring(1) : refersTo;
             this.Visible = name.Visible;
             this.Dirty = false;
-            int exclam = this.Value.IndexOf('!');
-            if (exclam > 0)
+            Worksheet sheet = name.Parent as Worksheet;
+            if (sheet != null)
             {
-                this.Scope = this.Value.Substring(0, exclam);
+                this.Scope = sheet.Name;
             }
             else
             {

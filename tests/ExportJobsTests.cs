@@ -372,7 +372,7 @@ namespace Valsavo.Tests
             using (var s = Session.Start())
             {
                 Session.Ui(() => s.App.ActiveWorkbook.Names.Add("Rate", "=Sheet1!$A$1"));
-                Assert.Equal(new object[] { "Rate", "Sheet1", "Sheet1!$A$1", false, false }, Report(s, "rbNamedRangesReport", "NamesReport", 5));
+                Assert.Equal(new object[] { "Rate", "Workbook", "Sheet1!$A$1", false, false }, Report(s, "rbNamedRangesReport", "NamesReport", 5));
             }
         }
 

@@ -141,7 +141,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public bool Visible { get; set; }
-        public Workbook Parent { get { return _wb; } }
+        public dynamic Parent { get { return (object)_sheet ?? _wb; } }
         public void Delete() { _wb._names.Remove(this); _wb.Saved = false; }
     }
 
