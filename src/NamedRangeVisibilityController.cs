@@ -20,11 +20,13 @@ namespace Valsavo
                 {
 
                     bool found = false;
-                    frmUnhideNames form = new frmUnhideNames(namedRanges);
-                    if (form.ShowDialog() == DialogResult.OK)
+                    using (frmUnhideNames form = new frmUnhideNames(namedRanges))
                     {
-                        namedRanges = form.NamedRanges;
-                        found = true;
+                        if (form.ShowDialog() == DialogResult.OK)
+                        {
+                            namedRanges = form.NamedRanges;
+                            found = true;
+                        }
                     }
 
                     if (found)
