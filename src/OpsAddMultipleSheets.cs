@@ -13,7 +13,7 @@ namespace Valsavo
         {
             try
             {
-                var form = new Forms.frmAddWorksheets();
+                using (var form = new Forms.frmAddWorksheets())
                 if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     var incomingWorksheetList = form.WorksheetList;
