@@ -267,8 +267,8 @@ namespace Valsavo
         /// <returns>The text converted to title case with each word's first letter capitalized.</returns>
         public static string ToTitle(string text)
         {
-            return string.Join(" ", text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(v => v.Length <= 1 ? v.ToUpperInvariant() : v[0].ToString().ToUpperInvariant() + v.Substring(1)));
+            return string.Join(" ", text.Split(new[] { ' ' }, StringSplitOptions.None)
+                .Select(v => v.Length <= 1 ? v.ToUpperInvariant() : v[0].ToString().ToUpperInvariant() + v.Substring(1).ToLowerInvariant()));
         }
 
     }

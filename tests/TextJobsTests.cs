@@ -92,7 +92,7 @@ namespace Valsavo.Tests
         [Fact]
         public void TitleCase()
         {
-            using (var s = Run("rbTitleCase", "the  quick fox")) Assert.Equal("The Quick Fox", s.Get("A1"));
+            using (var s = Run("rbTitleCase", "the  quick fox")) Assert.Equal("The  Quick Fox", s.Get("A1"));
         }
 
         [Fact]
@@ -187,7 +187,7 @@ namespace Valsavo.Tests
             {
                 s.Fill("frmChangeCase", "rdoTitleCase", true);
                 s.Press("frmChangeCase", "btnOK");
-                Assert.Equal("One TWO", s.Get("A1"));
+                Assert.Equal("One Two", s.Get("A1"));
                 Assert.Equal("X", s.Get("A2"));
             }
         }
