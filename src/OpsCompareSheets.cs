@@ -68,6 +68,8 @@ namespace Valsavo
                             Interior interior = cell2.Interior;
                             btComparisonType value = btComparisonType.None;
                             bool formulaChanged = false;
+                            // Read before any highlighting below recolours cell 2.
+                            bool formatChanged = props.InspectCellFormats && CellFormatChanged(cell1, cell2, interior);
 
                             //  is the formula different in the two cells?
                             if (props.InspectFormulas && FormulaChanged(cell1, cell2))
@@ -117,7 +119,7 @@ namespace Valsavo
                             if (props.InspectCellFormats)
                             {
                                 //  is the cell formatted  differently?
-                                if (CellFormatChanged(cell1, cell2, interior))
+                                if (formatChanged)
                                 {
                                     value |= btComparisonType.CellFormat;
 
@@ -277,10 +279,12 @@ namespace Valsavo
             try
             {
                 Interior interior2 = cell2.Interior;
+                interior1 = cell1.Interior;
 
                 changed = interior1.Color != interior2.Color;
 
 
+                Utilities.MRCO(interior1);
                 Utilities.MRCO(interior2);
 
                 if (!changed)
@@ -395,7 +399,7 @@ namespace Valsavo
                         BookUtilities.ActivateWorksheet(props.Book2Name, props.Sheet2Name, "A1");
 
                         Microsoft.Office.Interop.Excel.Windows theWindows = XL.App.Windows;
-                        theWindows.CompareSideBySideWith(workbook.Name);
+                        theWindows.CompareSideBySideWith(newWorkbook.Name);
                         theWindows.SyncScrollingSideBySide = true;
                         theWindows.ResetPositionsSideBySide();
 
