@@ -33,7 +33,7 @@ namespace Valsavo
 		        julianDate = julianDate.Substring(julianDate.Length - 2);
 		    }
 
-		    return julianDate + dash + today.DayOfYear;
+		    return julianDate + dash + today.DayOfYear.ToString("D3");
         }
 
 		/// <summary>
