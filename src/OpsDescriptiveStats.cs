@@ -230,7 +230,7 @@ namespace Valsavo {
                     result = "=COUNT(" + address + ")";
                     break;
                 case "Confidence Level":
-                    result = string.Format("={0}({1}, {2}({3}), COUNT({3}))", conf, alpha, stdev, address);
+                    result = string.Format(System.Globalization.CultureInfo.InvariantCulture, "={0}({1}, {2}({3}), COUNT({3}))", conf, alpha, stdev, address);
                     break;
                 default:
                     break;

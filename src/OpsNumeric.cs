@@ -559,15 +559,15 @@ namespace Valsavo
                 switch (fxn)
                 {
                     case btNumericFxn.Ceiling:
-                        sFormula = string.Format("=CEILING({0}, {1})", dval, param);
+                        sFormula = string.Format(CultureInfo.InvariantCulture, "=CEILING({0}, {1})", dval, param);
                         break;
 
                     case btNumericFxn.Floor:
-                        sFormula = string.Format("=FLOOR({0}, {1})", dval, param);
+                        sFormula = string.Format(CultureInfo.InvariantCulture, "=FLOOR({0}, {1})", dval, param);
                         break;
 
                     case btNumericFxn.Round:
-                        sFormula = string.Format("=ROUND({0}, {1})", dval, param);
+                        sFormula = string.Format(CultureInfo.InvariantCulture, "=ROUND({0}, {1})", dval, param);
                         break;
 
                     default:
