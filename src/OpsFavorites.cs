@@ -24,7 +24,7 @@ namespace Valsavo
 
                     if (pr.BookFullName != pr.BookName)
                     {
-                        frmAddFavorite f = new frmAddFavorite(pr, favorites.Groups);
+                        using (frmAddFavorite f = new frmAddFavorite(pr, favorites.Groups))
 
                         if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
@@ -243,7 +243,7 @@ namespace Valsavo
                     }
                     else
                     {
-                        frmAddFormula f = new frmAddFormula(formulaR1C1);
+                        using (frmAddFormula f = new frmAddFormula(formulaR1C1))
 
                         if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
