@@ -100,6 +100,7 @@ namespace Valsavo
             finally
             {
                 xlSpeed.ResumeTriggers();
+                Utilities.MRCO(sourceRange);
             }
         }
     
@@ -192,6 +193,7 @@ namespace Valsavo
             finally
             {
                 xlSpeed.ResumeTriggers();
+                Utilities.MRCO(sourceRange);
             }
         }
 
@@ -369,6 +371,7 @@ namespace Valsavo
             finally
             {
                 xlSpeed.ResumeTriggers();
+                Utilities.MRCO(sourceRange);
             }
         }
         #endregion
