@@ -156,7 +156,7 @@ namespace Valsavo
                             {
                                 if (cell.Text != null)
                                 {
-                                    sb.AppendLine(@"            <th>" + cell.Text.ToString() + @"</th>");
+                                    sb.AppendLine(@"            <th>" + Escape(cell.Text.ToString()) + @"</th>");
                                 }
                                 else
                                 {
@@ -167,7 +167,7 @@ namespace Valsavo
                             {
                                 if (cell.Text != null)
                                 {
-                                    sb.AppendLine(@"            <td>" + cell.Text.ToString() + @"</td>");
+                                    sb.AppendLine(@"            <td>" + Escape(cell.Text.ToString()) + @"</td>");
                                 }
                                 else
                                 {
@@ -189,6 +189,7 @@ namespace Valsavo
 
                 Utilities.MRCO(area);
                 Utilities.MRCO(areas);
+                Utilities.MRCO(range);
             }
             catch (Exception ex)
             {
@@ -226,7 +227,7 @@ namespace Valsavo
 
                             if (!string.IsNullOrEmpty(value))
                             {
-                                sb.AppendLine(string.Format(li, value));
+                                sb.AppendLine(string.Format(li, Escape(value)));
                             }
                         }
 
@@ -243,5 +244,10 @@ namespace Valsavo
 
             return content;
         }
+
+        /// <summary>
+        /// Escapes the characters that would be read as markup: &amp;, &lt; and &gt;.
+        /// </summary>
+        private static string Escape(string text) => text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
     }
 }
