@@ -26,9 +26,9 @@ namespace Valsavo
                     var croppedArea = areas[areaIndex];
                     var rows = RangeUtilities.GetRangeRowCount(croppedArea);
                     var columns = RangeUtilities.GetRangeColumnCount(croppedArea);
-                    for (var j = 1; j < columns; j++)
+                    for (var j = 1; j <= columns; j++)
                     {
-                        for (var i = 1; i < rows; i++)
+                        for (var i = 1; i <= rows; i++)
                         {
                             var oneCell = croppedArea[i, j] as Range;
                             if (oneCell != null)
