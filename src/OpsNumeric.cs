@@ -446,7 +446,7 @@ namespace Valsavo
                         break;
                     case btNumericFxn.Inverse:
                         {
-                            if (Math.Round(dval, 1) != 0)
+                            if (dval != 0)
                             {
                                 retVal = 1 / dval;
                             }
@@ -601,6 +601,7 @@ namespace Valsavo
 
                 Range rgIn = XL.App[prIn.FullAddress];
                 Range rgOut = XL.App[prOut.FirstCellFullAddress];
+                int areaRowOffset = 0;
 
                 xlSpeed.SuspendTriggers();
 
@@ -615,7 +616,10 @@ namespace Valsavo
                         if (plArea.Count == 1)
                         {
                             string value = GetNumericCharactersFromCell(plArea, includeDecimal, includeThousands);
-                            rgOut.Value2 = value;
+                            Range outCell = rgOut.Offset[areaRowOffset, 0];
+                            outCell.Value2 = value;
+                            Utilities.MRCO(outCell);
+                            areaRowOffset++;
                         }
                         else
                         {
@@ -632,7 +636,7 @@ namespace Valsavo
                                 {
                                     try
                                     {
-                                        Range cell = rgOut.Offset[idxRows, idxCols];
+                                        Range cell = rgOut.Offset[areaRowOffset + idxRows, idxCols];
                                         Range rgIn1 = plArea[x, y] as Range;
 
                                         string value = GetNumericCharactersFromCell(rgIn1, includeDecimal, includeThousands);
@@ -651,6 +655,7 @@ namespace Valsavo
                                 }
                                 idxCols++;
                             }
+                            areaRowOffset += rowCount;
                         }
                         Utilities.MRCO(plArea);
                     }
