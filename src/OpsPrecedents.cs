@@ -149,7 +149,10 @@ namespace Valsavo
 										}
 									}
 								}
-								catch { }
+								catch (Exception e)
+								{
+									EventLogger.LogEvent(e);
+								}
 							}
 							Utilities.MRCO(cell);
 						}
@@ -240,7 +243,9 @@ namespace Valsavo
 				{
 					ParsedRange pr = new ParsedRange(rg);
 					parsedRanges.Add(pr);
+					Utilities.MRCO(rg);
 				}
+				Utilities.MRCO(precs);
 			}
 			catch (System.Runtime.InteropServices.COMException cx)
 			{
