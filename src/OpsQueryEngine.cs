@@ -61,6 +61,7 @@ namespace Valsavo
 			catch (Exception e)
 			{
 				EventLogger.LogEvent(e);
+				Messages.ShowTopLevelErrMessage("Table Query");
 			}
 			finally 
 			{
@@ -118,6 +119,7 @@ namespace Valsavo
 			catch (Exception e)
 			{
 				EventLogger.LogEvent(e);
+				throw;
 			}
 		}
 
@@ -147,6 +149,7 @@ namespace Valsavo
 					workbook = XL.App.ActiveWorkbook;
 					Microsoft.Office.Interop.Excel.Sheets sheetsTemp = workbook.Sheets;
 					sheet = BookUtilities.AddNewWorksheet(workbook, "");
+					Utilities.MRCO(sheetsTemp);
 				}
 
 				if (!string.IsNullOrEmpty(this._queryProps.SheetName))
@@ -210,8 +213,8 @@ namespace Valsavo
 				{
 					if (colProps.NumberFormat != "General")
 					{
-						Microsoft.Office.Interop.Excel.Range rngTopLeft = rngStart.get_Offset(1, colOffset);
-						Microsoft.Office.Interop.Excel.Range rngBottomRight = rngStart.get_Offset(rowCount, colOffset);
+						Microsoft.Office.Interop.Excel.Range rngTopLeft = rngStart.get_Offset(hasHeader ? 1 : 0, colOffset);
+						Microsoft.Office.Interop.Excel.Range rngBottomRight = rngStart.get_Offset(hasHeader ? rowCount : rowCount - 1, colOffset);
 						Microsoft.Office.Interop.Excel.Range rngXr = sheet.Range[rngTopLeft, rngBottomRight];
 						rngXr.NumberFormat = colProps.NumberFormat; // Sets the number format for all cells in the range
 						Utilities.MRCO(rngXr);
@@ -224,8 +227,8 @@ namespace Valsavo
 				{
 					if (colProps.NumberFormat != "General")
 					{
-						Microsoft.Office.Interop.Excel.Range rngTopLeft = rngStart.get_Offset(1, colOffset);
-						Microsoft.Office.Interop.Excel.Range rngBottomRight = rngStart.get_Offset(rowCount, colOffset);
+						Microsoft.Office.Interop.Excel.Range rngTopLeft = rngStart.get_Offset(hasHeader ? 1 : 0, colOffset);
+						Microsoft.Office.Interop.Excel.Range rngBottomRight = rngStart.get_Offset(hasHeader ? rowCount : rowCount - 1, colOffset);
 						Microsoft.Office.Interop.Excel.Range rngXr = sheet.Range[rngTopLeft, rngBottomRight];
 						rngXr.NumberFormat = colProps.NumberFormat;  // Sets the number format for all cells in the range
 						Utilities.MRCO(rngXr);
@@ -270,6 +273,7 @@ namespace Valsavo
 			catch (Exception e)
 			{
 				EventLogger.LogEvent(e);
+				throw;
 			}
 			finally 
 			{
@@ -350,7 +354,7 @@ namespace Valsavo
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
 				//	Value = List<int>, i.e., the row number from array (usually just one, but may be more than 1 on duplicate rows)
-				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>();
+				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
 				// Loop through the array rows/indexes.
 				for (int i = this._rangeData1.RowLowerBound; i <= t1UpperBound; i++)
 				{
@@ -412,7 +416,7 @@ namespace Valsavo
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
 				//	Value = List<int>, i.e., the row number from array (usually just one, but may be more than 1 on duplicate rows)
-				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>();
+				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
 
 				// Loop through the array rows/indexes.
 				for (int i = this._rangeData2.RowLowerBound; i <= t2UpperBound; i++)
@@ -482,7 +486,7 @@ namespace Valsavo
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
 				//	Value = List<int>, i.e., the row number from array (usually just one, but may be more than 1 on duplicate rows)
-				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>();
+				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
 
 				// Loop through the array rows/indexes.
 				for (int i = this._rangeData1.RowLowerBound; i <= t1UpperBound; i++)
@@ -541,7 +545,7 @@ namespace Valsavo
 			{
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
-				HashSet<string> hashSet = new HashSet<string>();
+				HashSet<string> hashSet = new HashSet<string>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
 
 				// Convert the data in the record sets and add to the hashset.
 				int t2UpperBound = this._rangeData2.RowUpperBound;
@@ -604,7 +608,7 @@ namespace Valsavo
 			{
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
-				HashSet<string> hashSet = new HashSet<string>();
+				HashSet<string> hashSet = new HashSet<string>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
 
 				// Convert the data in the record sets and add to the hashset.
 				int t1UpperBound = this._rangeData1.RowUpperBound;
