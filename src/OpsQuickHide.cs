@@ -13,6 +13,8 @@ namespace Valsavo
                 Excel.Sheets xlSheets = book.Sheets as Excel.Sheets;
                 if (xlSheets != null)
                 {
+                    try
+                    {
                     foreach (SheetItem2 s in items)
                     {
                         if (s.IsChart)
@@ -20,6 +22,8 @@ namespace Valsavo
                             Excel.Chart cht = xlSheets[s.Name] as Excel.Chart;
                             if (cht != null)
                             {
+                                try
+                                {
                                 if (s.IsHidden)
                                 {
                                     cht.Visible = Excel.XlSheetVisibility.xlSheetHidden;
@@ -28,7 +32,11 @@ namespace Valsavo
                                 {
                                     cht.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                                 }
+                                }
+                                finally
+                                {
                                 Utilities.MRCO(cht);
+                                }
                             }
                         }
                         else
@@ -36,6 +44,8 @@ namespace Valsavo
                             Excel.Worksheet ws = xlSheets[s.Name] as Excel.Worksheet;
                             if (ws != null)
                             {
+                                try
+                                {
                                 if (s.IsHidden)
                                 {
                                     ws.Visible = Excel.XlSheetVisibility.xlSheetHidden;
@@ -44,12 +54,19 @@ namespace Valsavo
                                 {
                                     ws.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                                 }
+                                }
+                                finally
+                                {
                                 Utilities.MRCO(ws);
+                                }
                             }
                         }
                     }
-
+                    }
+                    finally
+                    {
                     Utilities.MRCO(xlSheets);
+                    }
                 }
             }
             catch (Exception err)
