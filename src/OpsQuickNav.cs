@@ -198,6 +198,8 @@ namespace Valsavo
                 catch (Exception exc) {
                     EventLogger.LogDebugEvent(exc, "");
                 }
+
+                xlDialog.Dispose();
             }
             catch (Exception exc) {
                 EventLogger.LogEvent(exc);
