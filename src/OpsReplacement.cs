@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 
@@ -46,12 +47,19 @@ namespace Valsavo
                         var cell = range[j, i] as Range;
                         if (RangeUtilities.GetCellType(cell) == btCellType.Formula)
                         {
-                            var txt = $"{cell.Value2}";
-                            cell.Value2 = txt;
+                            object val = cell.Value2;
+                            if (val is int)
+                                cell.Value2 = new ErrorWrapper((int)val);
+                            else if (val is string)
+                                cell.Value2 = "'" + (string)val;
+                            else
+                                cell.Value2 = val;
                         }
                         Utilities.MRCO(cell);
                     }
                 }
+                Utilities.MRCO(range);
+                Utilities.MRCO(ws);
             }
             catch (Exception ex) {EventLogger.LogEvent(ex);}
             finally
@@ -111,7 +119,7 @@ namespace Valsavo
                             var cell = range[j, i] as Range;
                             if (cell != null && cell.Value2 != null)
                             {
-                                var txt = $"{cell.Text}";
+                                var txt = $"{cell.Value2}";
                                 if (trim)
                                 {
                                     txt = txt.Trim();
@@ -166,7 +174,7 @@ namespace Valsavo
                             (!props.SkipFormulas || !Convert.ToBoolean(cell.HasFormula)))
                         {
 
-                            if (!props.SkipHiddenCells || !Convert.ToBoolean(cell.Hidden))
+                            if (!props.SkipHiddenCells || !(Convert.ToBoolean(cell.EntireRow.Hidden) || Convert.ToBoolean(cell.EntireColumn.Hidden)))
                             {
                                 var txt = $"{cell.Value2}";
 

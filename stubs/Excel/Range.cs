@@ -277,6 +277,7 @@ namespace Microsoft.Office.Interop.Excel
             cell = _ws.CellForWrite(r, c);
             cell.Formula = null; cell.ArrayFormula = false;
             if (v is ErrorValue ev) { cell.Value = ev; return; }
+            if (v is ErrorWrapper ew) { cell.Value = ErrorValue.FromText(ErrorValue.Codes.FirstOrDefault(k => k.Value == ew.ErrorCode).Key ?? "#N/A"); return; }
             if (v is DateTime dt)
             {
                 cell.Value = dt.ToOADate();
