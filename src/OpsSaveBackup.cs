@@ -20,7 +20,9 @@ namespace Valsavo
                         break;
                     }
                     Utilities.MRCO(book0);
+                    book0 = null;
                 }
+                Utilities.MRCO(books);
 
                 string msg = "";
                 string caption = "";
@@ -47,7 +49,7 @@ namespace Valsavo
                             int pathLength = xlsPathwTimestamp.Length;
                             if (pathLength >= 250)
                             {
-                                xlsPathwTimestamp = xlsPath.Substring(0, (pathLength - tsLength - 1)) + "-" + timestring + xlsExtension;
+                                xlsPathwTimestamp = xlsPath.Substring(0, (xlsPath.Length - (pathLength - 250) - 1)) + "-" + timestring + xlsExtension;
                             }
 
                             book0.SaveCopyAs(xlsPathwTimestamp);
