@@ -37,11 +37,10 @@ namespace Valsavo
 							Microsoft.Office.Interop.Excel.Range cell = range3.get_Offset(i, 0);
 							if (flag)
 							{
-								num2 = 0;
+								num2 = -1;
 								num3++;
 								flag = false;
 							}
-							else
 							{
 								bool flag2 = false;
 								if (props.SplitCriteriaType == btSplitCriteriaType.EveryNthRow)
@@ -137,10 +136,9 @@ namespace Valsavo
 							if (flag)
 							{
 								num2++;
-								num3 = 0;
+								num3 = -1;
 								flag = false;
 							}
-							else
 							{
 								bool flag2 = false;
 								if (props.SplitCriteriaType == btSplitCriteriaType.EveryNthRow)

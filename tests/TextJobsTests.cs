@@ -382,7 +382,7 @@ namespace Valsavo.Tests
                 s.Press("frmSplitColumnsOrRows", "btnOK");
                 Assert.Equal(new object[] { "x", "y", "HEAD", 2.0, 3.0 }, new[] { "E1", "E2", "E3", "E4", "F1" }.Select(s.Get).ToArray());
 
-                // a text cell ends its column: the matching cell never starts the next one for text
+                // every text cell ends its column: the matching cell never starts the next one for text
                 s.Select("A1:A5");
                 s.Click("rbSplitColumn", "frmSplitColumnsOrRows");
                 s.Fill("frmSplitColumnsOrRows", "txtOutputRange", "H1");
@@ -390,7 +390,7 @@ namespace Valsavo.Tests
                 s.Fill("frmSplitColumnsOrRows", "cboDataType", (int)btSplitDataType.Text);
                 s.Fill("frmSplitColumnsOrRows", "chkSplitOnCurrent", true);
                 s.Press("frmSplitColumnsOrRows", "btnOK");
-                Assert.Equal(new object[] { "x", "y", "HEAD", 2.0, 3.0 }, new[] { "H1", "H2", "I1", "I2", "I3" }.Select(s.Get).ToArray());
+                Assert.Equal(new object[] { "x", "y", "HEAD", 2.0, 3.0 }, new[] { "H1", "H2", "I1", "J1", "J2" }.Select(s.Get).ToArray());
             }
         }
 
