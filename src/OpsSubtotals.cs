@@ -134,6 +134,7 @@ namespace Valsavo
             catch (Exception ex)
             {
                 EventLogger.LogEvent(ex);
+                Messages.ShowTopLevelErrMessage("Subtotals");
             }
             finally
             {
@@ -189,6 +190,7 @@ namespace Valsavo
             catch (Exception ex)
             {
                 EventLogger.LogEvent(ex);
+                throw;
             }
         }
     }
