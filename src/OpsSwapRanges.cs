@@ -82,6 +82,8 @@ namespace Valsavo
                     var sheets = newBook.Sheets;
 
                     Worksheet sheet = sheets[1] as Worksheet;
+                    try
+                    {
                     if (sheet != null)
                     {
                         // copy range 2 and put it in the new book
@@ -120,6 +122,9 @@ namespace Valsavo
                         Utilities.MRCO(lastCell);
                         Utilities.MRCO(sheetCells);
                     }
+                    }
+                    finally
+                    {
 
                     // by activating books and sheet before closing, the user returns to what they started with. 
                     origBook.Activate();
@@ -132,6 +137,7 @@ namespace Valsavo
                     Utilities.MRCO(sheet);
                     Utilities.MRCO(sheets);
                     Utilities.MRCO(newBook);
+                    }
                 }
 
                 Utilities.MRCO(range1Cell);
