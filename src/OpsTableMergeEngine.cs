@@ -11,6 +11,7 @@ namespace Valsavo
         private TableMergeProperties _mergeProps;
         private StringComparison _tableColMatchStringComp;
         private StringComparison _cellStringComp;
+        private bool _keyFromTable2;
         #endregion
 
         public OpsTableMergeEngine(TableMergeProperties mergeProps)
@@ -25,11 +26,13 @@ namespace Valsavo
         {
             XLSpeed xs = new XLSpeed();
             xs.SuspendTriggers();
+            Microsoft.Office.Interop.Excel.Range table1Range = null;
+            Microsoft.Office.Interop.Excel.Range table2Range = null;
 
             try
             {
-                Microsoft.Office.Interop.Excel.Range table1Range = XL.App.Range[_mergeProps.ParsedRange1.FullAddress, Type.Missing];
-                Microsoft.Office.Interop.Excel.Range table2Range = XL.App.Range[_mergeProps.ParsedRange2.FullAddress, Type.Missing];
+                table1Range = XL.App.Range[_mergeProps.ParsedRange1.FullAddress, Type.Missing];
+                table2Range = XL.App.Range[_mergeProps.ParsedRange2.FullAddress, Type.Missing];
 
                 int rr1 = RangeUtilities.GetRangeRowCount(table1Range);
                 int cc1 = RangeUtilities.GetRangeColumnCount(table1Range);
@@ -40,7 +43,8 @@ namespace Valsavo
                 int startRow2 = _mergeProps.Table2HasHeader ? 2 : 1;
 
                 // table1, start and key; save off the start; fail on duplicate key
-                Dictionary<string, int> ut1rows = new Dictionary<string, int>();
+                _keyFromTable2 = false;
+                Dictionary<string, int> ut1rows = new Dictionary<string, int>(_mergeProps.IgnoreMatchingColumnTextCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
                 for (int k1 = startRow1; k1 <= rr1; k1++)
                 {
                     string key1 = GetRowKey(table1Range, k1);
@@ -57,6 +61,8 @@ namespace Valsavo
                                                 "You can use the Extract Duplicate Data from Table tool to identify non-unique rows.", "Duplicate Rows");
                             Utilities.MRCO(table1Range);
                             Utilities.MRCO(table2Range);
+                            table1Range = null;
+                            table2Range = null;
                             return;
                         }
                     }
@@ -65,6 +71,7 @@ namespace Valsavo
                 // table2, start and key; remove the matches from table1; fail on duplicate
                 Dictionary<string, int> ut2rows = new Dictionary<string, int>();
                 Dictionary<int, int> mrows = new Dictionary<int, int>();
+                _keyFromTable2 = true;
                 for (int k2 = startRow2; k2 <= rr2; k2++)
                 {
                     bool isDup = false;
@@ -76,7 +83,6 @@ namespace Valsavo
                         // if we tested this key against table1 and it matched
                         if (ut1rows.TryGetValue(key2, out matchRow))
                         {
-                            ut1rows.Remove(key2);
                             if (!mrows.ContainsKey(matchRow))
                             {
                                 mrows.Add(matchRow, k2);
@@ -104,10 +110,13 @@ namespace Valsavo
                                                 "You can use the Extract Duplicate Data from Table tool to identify non-unique rows.", "Duplicate Rows");
                             Utilities.MRCO(table1Range);
                             Utilities.MRCO(table2Range);
+                            table1Range = null;
+                            table2Range = null;
                             return;
                         }
                     }
                 }
+                ut1rows = ut1rows.Where(p => !mrows.ContainsKey(p.Value)).ToDictionary(p => p.Key, p => p.Value, ut1rows.Comparer);
 
                 List<MergeReportItem> mergedReport = new List<MergeReportItem>();
                 int minCols = cc1 < cc2 ? cc1 : cc2;
@@ -118,7 +127,7 @@ namespace Valsavo
                     {
                         Microsoft.Office.Interop.Excel.Range cell1 = (Microsoft.Office.Interop.Excel.Range)table1Range[kvp.Key, c];
                         Microsoft.Office.Interop.Excel.Range cell2 = (Microsoft.Office.Interop.Excel.Range)table2Range[kvp.Value, c];
-                        if (cell1.Value2 != cell2.Value2)
+                        if (!object.Equals((object)cell1.Value2, (object)cell2.Value2))
                         {
                             if (CompareAndUpdateCellValues(cell1, cell2) != btComparisonType.None)
                             {
@@ -160,6 +169,8 @@ namespace Valsavo
             }
             finally
             {
+                if (table1Range != null) Utilities.MRCO(table1Range);
+                if (table2Range != null) Utilities.MRCO(table2Range);
                 xs.ResumeTriggers();
             }
         }
@@ -285,7 +296,7 @@ namespace Valsavo
                     {
                         string cell2F = cell2.NumberFormat == null ? "" : cell2.NumberFormat.ToString();
 
-                        cell1.Value2 = cell2.Text.ToString();
+                        cell1.Value2 = (double)cell2.Value2;
                         if (!String.IsNullOrEmpty(cell2F))
                         {
                             cell1.NumberFormat = cell2F;
@@ -418,7 +429,10 @@ namespace Valsavo
 
                 Utilities.MRCO(anchor);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                EventLogger.LogEvent(ex);
+            }
         }
 
         private void CreateMergeReport(List<MergeReportItem> mergedReport, Microsoft.Office.Interop.Excel.Range range, int numCols)
@@ -450,7 +464,10 @@ namespace Valsavo
 
                 Utilities.MRCO(anchor);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                EventLogger.LogEvent(ex);
+            }
         }
 
         private string GetRowKey(Microsoft.Office.Interop.Excel.Range range, int row)
@@ -460,7 +477,7 @@ namespace Valsavo
             {
                 foreach (TableMatchProperties tmp in _mergeProps.TableMatchProperties)
                 {
-                    Microsoft.Office.Interop.Excel.Range cell = (Microsoft.Office.Interop.Excel.Range)range[row, tmp.Column1Index + 1];
+                    Microsoft.Office.Interop.Excel.Range cell = (Microsoft.Office.Interop.Excel.Range)range[row, (_keyFromTable2 ? tmp.Column2Index : tmp.Column1Index) + 1];
 
                     string cellVal = cell.Text != null ? cell.Text : "";
                     key += (cellVal + "|");
