@@ -94,6 +94,7 @@ namespace Valsavo {
                             for(var r = 1; r <= rows; r++) {
                                 try {
                                     if(!(intersection[r, c] is Excel.Range cell)) { continue; }
+                                    try {
                                     var cellType = RangeUtilities.GetCellType(cell);
 
                                     if(cellType == btCellType.Text) {
@@ -119,7 +120,8 @@ namespace Valsavo {
                                         }
                                     }
 
-                                    Utilities.MRCO(cell);
+                                    }
+                                    finally { Utilities.MRCO(cell); }
                                 }
                                 catch(Exception err) { EventLogger.LogEvent(err); }
                             }
@@ -147,7 +149,7 @@ namespace Valsavo {
             else if(props.LeftDelim) {
                 var position = text.ToLowerInvariant().IndexOf(props.LeftDelimeter.ToLowerInvariant(), StringComparison.Ordinal);
 
-                if(position >= 0 && position < text.Length - 1) {
+                if(position >= 0 && position < text.Length) {
                     text = text.Substring(position);
 
                     if(props.LeftDelimInclusive) {
@@ -188,7 +190,7 @@ namespace Valsavo {
             } else if(props.RightDelim) {
                 var position = text.ToLowerInvariant().LastIndexOf(props.RightDelimeter.ToLowerInvariant(), StringComparison.Ordinal);
 
-                if(position > 0) { 
+                if(position >= 0) { 
                     text = props.RightDelimInclusive ? text.Substring(0, position) : text.Substring(0, position + props.RightDelimeter.Length);
                 }
             }
@@ -238,8 +240,8 @@ namespace Valsavo {
 
                             if(cellType == btCellType.Text) {
                                 cell.Value2 = XL.App.WorksheetFunction.Clean(cell.Value2.ToString());
-                                Utilities.MRCO(cell);
                             }
+                            Utilities.MRCO(cell);
                         }
                     }
 
