@@ -54,7 +54,7 @@ namespace Valsavo
 
                 ErrorCheckingOptions ecOptions = XL.App.ErrorCheckingOptions;
 
-                if (rangeToFormat.Count > 1)
+                if (rangeToFormat.Count >= 1)
                 {
                     var cellRef1 = (rangeToFormat[1, 1] as Range);
 
@@ -345,7 +345,7 @@ namespace Valsavo
                 {
                     Comment comment = comments[i];
 
-                    if (comment.Text().ToLowerInvariant().Contains("valsavo"))
+                    if (comment.Text().StartsWith("Valsavo:", StringComparison.Ordinal))
                     {
                         comment.Delete();
                     }
