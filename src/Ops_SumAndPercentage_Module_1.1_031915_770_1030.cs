@@ -132,7 +132,7 @@ namespace Valsavo
                             i++;
                             iRow++;
                             nAvailRow++;
-                            Utilities.MRCO(wsOutCurrentPercentCell);
+                            Utilities.MRCO(wsInCurrentCell);
                         }
                         else
                         {
