@@ -111,7 +111,7 @@ namespace Valsavo
                 }
                 else
                 {
-                    added = added || this.ConditionallyAddChildNode(node, newNode);
+                    added = this.ConditionallyAddChildNode(node, newNode) || added;
                 }
             }
 
