@@ -23,6 +23,7 @@ namespace Valsavo
         private string _firstColLetters = "";
         private string _lastColLetters = "";
         private bool _intersectWithUsedRange = false;
+        private bool _lastRowExtendedForHeader = false;
 
         //Public Constructors
         public ParsedRange(Range range, bool intersectWithUsedRange = false, string namedRangeName = "")
@@ -104,11 +105,11 @@ namespace Valsavo
             {
                 if (string.IsNullOrEmpty(_bookName) == false && string.IsNullOrEmpty(_sheetName) == false)
                 {
-                    return "'[" + _bookName + "]" + _sheetName + "'!";
+                    return "'[" + _bookName.Replace("'", "''") + "]" + _sheetName.Replace("'", "''") + "'!";
                 }
                 else if (string.IsNullOrEmpty(_sheetName) == false)
                 {
-                    return "'" + _sheetName + "'!";
+                    return "'" + _sheetName.Replace("'", "''") + "'!";
                 }
                 else
                 {
@@ -122,7 +123,7 @@ namespace Valsavo
             {
                 if (string.IsNullOrEmpty(_sheetName) == false)
                 {
-                    return "'" + _sheetName + "'!";
+                    return "'" + _sheetName.Replace("'", "''") + "'!";
                 }
                 else
                 {
@@ -136,11 +137,11 @@ namespace Valsavo
             {
                 if (_bookName != _bookNameOriginal)
                 {
-                    return "'[" + _bookName + "]" + _sheetName + "'!";
+                    return "'[" + _bookName.Replace("'", "''") + "]" + _sheetName.Replace("'", "''") + "'!";
                 }
                 else if (_sheetName != _sheetNameOriginal)
                 {
-                    return "'" + _sheetName + "'!";
+                    return "'" + _sheetName.Replace("'", "''") + "'!";
                 }
                 else
                 {
@@ -607,6 +608,7 @@ namespace Valsavo
             if (isHeader && _firstRow == _headerRow)
             {
                 _firstRow++;
+                _lastRowExtendedForHeader = _firstRow > _lastRow;
                 if (_firstRow > _lastRow)
                 {
                     _lastRow = _firstRow;
@@ -614,10 +616,11 @@ namespace Valsavo
             }
             if (!isHeader && _firstRow > _headerRow)
             {
-                if (_lastRow == _firstRow)
+                if (_lastRow == _firstRow && _lastRowExtendedForHeader)
                 {
                     _lastRow--;
                 }
+                _lastRowExtendedForHeader = false;
                 _firstRow--;
             }
         }
@@ -634,7 +637,7 @@ namespace Valsavo
             }
             else if (prBase.SheetName != prRelative.SheetName)
             {
-                output = "'" + prRelative.SheetName + "'!" + prRelative.RangeAddress;
+                output = "'" + prRelative.SheetName.Replace("'", "''") + "'!" + prRelative.RangeAddress;
             }
             else
             {
@@ -653,7 +656,7 @@ namespace Valsavo
                 }
                 else if (prBase.SheetName != prRelative.SheetName)
                 {
-                    output = "'" + prRelative.SheetName + "'!" + prRelative.FirstCellAddressAbs;
+                    output = "'" + prRelative.SheetName.Replace("'", "''") + "'!" + prRelative.FirstCellAddressAbs;
                 }
                 else
                 {
@@ -668,7 +671,7 @@ namespace Valsavo
                 }
                 else if (prBase.SheetName != prRelative.SheetName)
                 {
-                    output = "'" + prRelative.SheetName + "'!" + prRelative.FirstCellAddressAbsRowRelColumn;
+                    output = "'" + prRelative.SheetName.Replace("'", "''") + "'!" + prRelative.FirstCellAddressAbsRowRelColumn;
                 }
                 else
                 {
@@ -683,7 +686,7 @@ namespace Valsavo
                 }
                 else if (prBase.SheetName != prRelative.SheetName)
                 {
-                    output = "'" + prRelative.SheetName + "'!" + prRelative.FirstCellAddressRelRowAbsColumn;
+                    output = "'" + prRelative.SheetName.Replace("'", "''") + "'!" + prRelative.FirstCellAddressRelRowAbsColumn;
                 }
                 else
                 {
@@ -698,7 +701,7 @@ namespace Valsavo
                 }
                 else if (prBase.SheetName != prRelative.SheetName)
                 {
-                    output = "'" + prRelative.SheetName + "'!" + prRelative.FirstCellAddress;
+                    output = "'" + prRelative.SheetName.Replace("'", "''") + "'!" + prRelative.FirstCellAddress;
                 }
                 else
                 {
@@ -859,22 +862,22 @@ namespace Valsavo
         public static ParsedRange CreateParsedRange(string bookName, string sheetName, string address)
         {
             ParsedRange pr = null;
+            Workbooks workbooks = null;
+            Workbook book = null;
+            Sheets sheets = null;
+            Worksheet desiredSheet = null;
             try
             {
-                Workbooks workbooks = XL.App.Workbooks;
-                Workbook book = workbooks[bookName];
-                Sheets sheets = book.Sheets;
-                Worksheet desiredSheet = (Worksheet)sheets[sheetName];
+                workbooks = XL.App.Workbooks;
+                book = workbooks[bookName];
+                sheets = book.Sheets;
+                desiredSheet = (Worksheet)sheets[sheetName];
                 Range objInputRange = desiredSheet.Range[address];
                 if (objInputRange != null)
                 {
                     pr = new ParsedRange(objInputRange);
                     Utilities.MRCO(objInputRange);
                 }
-                Utilities.MRCO(desiredSheet);
-                Utilities.MRCO(sheets);
-                Utilities.MRCO(book);
-                Utilities.MRCO(workbooks);
             }
             catch (COMException ex)
             {
@@ -883,6 +886,13 @@ namespace Valsavo
             catch (Exception ex)
             {
                 EventLogger.LogEvent(ex);
+            }
+            finally
+            {
+                if (desiredSheet != null) { Utilities.MRCO(desiredSheet); }
+                if (sheets != null) { Utilities.MRCO(sheets); }
+                if (book != null) { Utilities.MRCO(book); }
+                if (workbooks != null) { Utilities.MRCO(workbooks); }
             }
 
             return pr;
