@@ -44,7 +44,7 @@ namespace Valsavo
 						refColNumberFormat = "General";
 					}
 					colProp.CellType =
-						RangeUtilities.GetCellType(offsetRange);
+						RangeUtilities.GetCellType(hasHeaders ? refColNumberFormatRange : offsetRange);
 					colProp.IsOutput = false;
 					colProp.ColumnName = refColName;
 					colProp.NumberFormat = refColNumberFormat;
