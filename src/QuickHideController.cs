@@ -20,7 +20,7 @@ namespace Valsavo
                     // Get list of items
                     List<SheetItem2> sheetItems = BookUtilities.GetFullSheetItemList(workbook);
 
-                    frmQuickHide frm = new frmQuickHide(sheetItems);
+                    using (frmQuickHide frm = new frmQuickHide(sheetItems))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         sheetItems = frm.SheetItems;
