@@ -6,7 +6,7 @@ namespace Valsavo
     {
         public static void RunProtect()
         {
-            Forms.frmQuickProtect form = new Forms.frmQuickProtect(OpsFormat.GetStyleList());
+            using (Forms.frmQuickProtect form = new Forms.frmQuickProtect(OpsFormat.GetStyleList()))
             if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string password = form.Password;
@@ -26,7 +26,7 @@ namespace Valsavo
 
         public static void RunUnprotect()
         {
-            Forms.frmQuickUnProtect form = new Forms.frmQuickUnProtect();
+            using (Forms.frmQuickUnProtect form = new Forms.frmQuickUnProtect())
             if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string password = form.Password;
