@@ -125,10 +125,15 @@ namespace Valsavo
 
                 int rowCount = RangeUtilities.GetRangeRowCount(inputRange);
                 int colCount = RangeUtilities.GetRangeColumnCount(inputRange);
-                for (int c = 1; c <= colCount; ++c)
+                bool byRows = iterateBy != btIterateBy.ColumnsThenRows;
+                int outerCount = byRows ? rowCount : colCount;
+                int innerCount = byRows ? colCount : rowCount;
+                for (int o = 1; o <= outerCount; ++o)
                 {
-                    for (int r = 1; r <= rowCount; ++r)
+                    for (int i = 1; i <= innerCount; ++i)
                     {
+                        int r = byRows ? o : i;
+                        int c = byRows ? i : o;
                         Range cell = inputRange[r, c] as Range;
                         if (cell == null)
                         {
