@@ -339,10 +339,10 @@ namespace Valsavo
                             int currentColumn = cs.ColumnOffset;
 
                             // Keep the max row and column to restore areas after capturing.
-                            if (currentRow > rowNum)
-                                rowNum = currentRow;
-                            if (currentColumn > colNum)
-                                colNum = currentColumn;
+                            if (currentRow + 1 > rowNum)
+                                rowNum = currentRow + 1;
+                            if (currentColumn + 1 > colNum)
+                                colNum = currentColumn + 1;
 
                             Range currentCell = firstCell.Offset[currentRow, currentColumn];
                             if (currentCell != null)
@@ -402,6 +402,7 @@ namespace Valsavo
             finally
             {
                 speed.ResumeTriggers();
+                Utilities.MRCO(targetRange);
             }
         }
 
