@@ -18,6 +18,7 @@ namespace Valsavo
             int pos = cellAddress.IndexOf(':');
             if (pos > 0) cellAddress = cellAddress.Substring(0, pos);
             pos = cellAddress.IndexOfAny(new char[] { '1', '2', '3', '4', '5', '6', '7', '8', '9', '0' });
+            if (pos < 0) return Result;
             string s = cellAddress.Substring(0, pos);
             string r = cellAddress.Substring(pos);
             if (s.Length > 0 && r.Length > 0 && int.TryParse(r,out int row))
@@ -1289,7 +1290,7 @@ namespace Valsavo
                     var range = sheet.UsedRange;
                     if (range != null)
                     {
-                        int topRow = RangeUtilities.GetRangeRowCount(range) + 1;
+                        int topRow = range.Row + RangeUtilities.GetRangeRowCount(range);
                         result = topRow;
                         Utilities.MRCO(range);
                     }
