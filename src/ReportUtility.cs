@@ -228,7 +228,11 @@ namespace Valsavo
                         Utilities.MRCO(excelRow);
                         Utilities.MRCO(cell);
                     }
+
+                    Utilities.MRCO(firstCell);
                 }
+
+                Utilities.MRCO(workingRange);
             }
             catch (Exception ex)
             {
