@@ -204,6 +204,7 @@ namespace Valsavo
             }
             catch (Exception exc)
             {
+                Messages.ShowTopLevelErrMessage("Master Audit Report");
                 EventLogger.LogEvent(exc);
             }
         }
@@ -1069,6 +1070,7 @@ namespace Valsavo
                                 {
                                     workSpeed.ResumeTriggers();
                                 }
+                                Utilities.MRCO(newAuditSheet);
                             }
 
                             Utilities.MRCO(twoBook);
