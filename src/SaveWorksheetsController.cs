@@ -25,7 +25,7 @@ namespace Valsavo
 
                     if (visSheets > 1)
                     {
-                        frmSaveWorksheets frm = new frmSaveWorksheets(sheetList);
+                        using (frmSaveWorksheets frm = new frmSaveWorksheets(sheetList))
                         if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             var pairs = frm.SheetFileNamePairs;
