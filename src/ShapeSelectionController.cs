@@ -43,6 +43,7 @@ namespace Valsavo
                 if (_selectionShapes == null || _selectionShapes.Count == 0)
                 {
                     Messages.ShowNoShapesErrMessage();
+                    Utilities.MRCO(worksheet);
                     return;
                 }
 
@@ -97,7 +98,7 @@ namespace Valsavo
                     if (shape.Type == MsoShapeType.msoComment)
                     {
                         Utilities.MRCO(shape);
-                        break;
+                        continue;
                     }
                       
                     //Pull a string from all shape types that have a few shape properties. note textframe does not have a textrange
