@@ -375,6 +375,7 @@ namespace Valsavo
 				if (shape.Left <= x && x <= shape.Left + shape.Width && shape.Top <= y && y <= shape.Top + shape.Height)
 				{
 					shapename = shape.Name;
+					Utilities.MRCO(shape);
 					break;
 				}
 				Utilities.MRCO(shape);
@@ -406,11 +407,12 @@ namespace Valsavo
 						{
 							if (!shape.Name.ToLower().Contains("template"))
 							{								
+								string parentname = shape.Name;
 								Excel.ShapeRange shaperange = shape.Ungroup();
 								Excel.Shape member = shaperange.Item(1);
 								UngroupedItem item = new UngroupedItem()
 								{
-									ParentName = shape.Name,
+									ParentName = parentname,
 									Index = index,
 									Name = member.Name
 								};
@@ -419,6 +421,7 @@ namespace Valsavo
 								zing = true;
 								Utilities.MRCO(member);
 								Utilities.MRCO(shaperange);
+								Utilities.MRCO(shape);
 								break;
 							}
 						}
@@ -580,6 +583,7 @@ namespace Valsavo
 						shapename = GetUniqueShapeName(shapename);
 						shape.Name = shapename;
 					}
+					shapenames.Add(shapename);
 					Utilities.MRCO(shape);
 				}
 				Utilities.MRCO(shapes);
