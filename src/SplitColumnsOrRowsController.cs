@@ -21,6 +21,7 @@ namespace Valsavo
         /// </summary>
         btRefEditSelector _refEditSelector;
         frmSplitColumnsOrRows _frm;
+        btSplitType _splitType;
 
         public void OpenForm(btSplitType splitType)
         {
@@ -41,6 +42,7 @@ namespace Valsavo
                     _refEditHelper.ParsedRange.ForceToSingleRow();
 
                 _refEditSelector = btRefEditSelector.Input;
+                _splitType = splitType;
                 _frm = new frmSplitColumnsOrRows(_refEditHelper, splitType);
                 _frm.FormClosed += ParentForm_FormClosed;
                 _frm.FormHidden += ParentForm_FormHidden;
@@ -109,12 +111,15 @@ namespace Valsavo
         {
             if (_frmRefEdit.ClosedNormally == true)
             {
-                // A picked input range is always forced to a single column and a picked output
-                // range to a single cell, whatever the user selected.
+                // A picked input range is always forced to a single column or row, matching the
+                // split, and a picked output range to a single cell, whatever the user selected.
                 if (_refEditSelector == btRefEditSelector.Input)
                 {
                     _frm.ParsedRangeInput = _frmRefEdit.ParsedRange;
-                    _frm.ParsedRangeInput.ForceToSingleColumn();
+                    if (_splitType == btSplitType.SplitColumns)
+                        _frm.ParsedRangeInput.ForceToSingleColumn();
+                    else
+                        _frm.ParsedRangeInput.ForceToSingleRow();
                 }
                 else
                 {
