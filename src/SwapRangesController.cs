@@ -137,11 +137,20 @@ namespace Valsavo
 						BookUtilities.SaveWorkbook(parsedInp.FullAddress);
 					}
 					// Do the swap
-					Range rngInp = XL.App[parsedInp.FullAddress, Type.Missing];
-					Range rngOut = XL.App[parsedOut.FullAddress, Type.Missing];
-					OpsSwapRanges.SwapRanges(rngInp, rngOut, swapValuesOnly);
-					Utilities.MRCO(rngInp);
-					Utilities.MRCO(rngOut);
+					Range rngInp = null;
+					Range rngOut = null;
+					try {
+						rngInp = XL.App[parsedInp.FullAddress, Type.Missing];
+						rngOut = XL.App[parsedOut.FullAddress, Type.Missing];
+						OpsSwapRanges.SwapRanges(rngInp, rngOut, swapValuesOnly);
+					} finally {
+						if (rngInp != null) {
+							Utilities.MRCO(rngInp);
+						}
+						if (rngOut != null) {
+							Utilities.MRCO(rngOut);
+						}
+					}
 				}
 				// Hand focus back to Excel
 				NativeMethods.SetForegroundWindow();
