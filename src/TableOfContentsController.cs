@@ -16,7 +16,7 @@ namespace Valsavo
                     return;
                 }
 
-                var form = new Forms.frmTOC(groups);
+                using (var form = new Forms.frmTOC(groups))
                 if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     groups = form.TOCGroups;
