@@ -10,8 +10,8 @@ namespace Valsavo
             var colorsArray = LoadColors();
             if (colorsArray != null && colorsArray.Length > 0)
             {
-                frmColorPick frm = new frmColorPick(colorsArray);
-                frm.ShowDialog();
+                using (frmColorPick frm = new frmColorPick(colorsArray))
+                    frm.ShowDialog();
             }
         }
 
