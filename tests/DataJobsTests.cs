@@ -527,5 +527,17 @@ namespace Valsavo.Tests
                 Assert.Equal(16777215, Fill(s, "B1"));
             }
         }
+
+        [Fact]
+        public void VisualAuditStylesAOneCellRange()
+        {
+            using (var s = Session.Start())
+            {
+                s.Put("A1", new object[] { 7 });
+                s.Click("rbVisualAudit", "frmVisualAudit");
+                s.Press("frmVisualAudit", "btnApply");
+                Assert.Equal(12874308, Fill(s, "A1"));
+            }
+        }
     }
 }

@@ -181,6 +181,9 @@ namespace Valsavo.Tests
                 s.Put("A1", new object[] { "one" }, new object[] { "" }, new object[] { "two" });
                 s.Select("A1:A3");
                 Assert.Equal("<ul>\n    <li>one</li>\n    <li>two</li>\n</ul>\n", Html(s, "rbUnorderedList"));
+                // markup characters are escaped, other text stays as it is
+                s.Put("A1", new object[] { "Fish & chips" }, new object[] { "a<b" }, new object[] { "Café" });
+                Assert.Equal("<ul>\n    <li>Fish &amp; chips</li>\n    <li>a&lt;b</li>\n    <li>Café</li>\n</ul>\n", Html(s, "rbUnorderedList"));
             }
         }
 
@@ -248,9 +251,12 @@ namespace Valsavo.Tests
                 // the active book, saved, is worksheet 2's book
                 Assert.Equal(Path.GetFileName(path), Session.Ui(() => s.Control<ComboBox>("frmCompareWorksheets", "cboBook2").Text));
                 s.Fill("frmCompareWorksheets", "chkSave", false);
+                s.Fill("frmCompareWorksheets", "chkCellFormat", true);
                 s.Press("frmCompareWorksheets", "btnOK");
                 s.WaitFor("frmCompareNavigator");
                 Assert.Equal(1, s.Control<ListView>("frmCompareNavigator", "lvwChanges").Items.Count);
+                // the highlight given to a changed value is not read as a changed cell format
+                Assert.Equal("Value", Session.Ui(() => s.Control<ListView>("frmCompareNavigator", "lvwChanges").Items[0].SubItems[1].Text));
                 Func<string, object> fill = a => Session.Ui(() => (object)s.App.Workbooks[2].Worksheets[1].Range[a].Interior.ColorIndex);
                 Assert.NotEqual(fill("A1"), fill("A2"));
                 s.Press("frmCompareNavigator", "btnClose");
@@ -270,6 +276,16 @@ namespace Valsavo.Tests
                 Assert.Equal("[Book1]Sheet1", Cell(s, "WorksheetCompare", "B3"));
                 Assert.Equal(new object[] { "A2", 1.0, 2.0 },
                     new[] { Cell(s, "WorksheetCompare", "A7"), Cell(s, "WorksheetCompare", "C7"), Cell(s, "WorksheetCompare", "D7") });
+            }
+            using (var s = Session.Start())
+            {
+                // a fill that differs is a changed cell format
+                TwoBooks(s, new object[] { "same" }, new object[] { "same" });
+                Session.Ui(() => s.App.Workbooks[2].Worksheets[1].Range["A1"].Interior.Color = 255);
+                s.Click("rbWorksheetComparisonReport", "frmCompareWorksheetsReport");
+                s.Fill("frmCompareWorksheetsReport", "chkCellFormat", true);
+                s.Press("frmCompareWorksheetsReport", "btnOK");
+                Assert.Equal(new object[] { "A1", "Cell format" }, new[] { Cell(s, "WorksheetCompare", "A7"), Cell(s, "WorksheetCompare", "B7") });
             }
         }
 
@@ -554,6 +570,45 @@ namespace Valsavo.Tests
                     Assert.Equal(open ? Infralution.EvaluationDialogResult.Continue : Infralution.EvaluationDialogResult.Exit, trial.EvaluationDialogResult);
                     Session.Ui(() => trial.Close());
                 }
+            }
+        }
+
+        [Fact]
+        public void CompareNavigatorCopiesOnlyTheValueFromSheet2()
+        {
+            foreach (var changed in new object[] { 2.0, "007" })
+                using (var s = Session.Start())
+                {
+                    TwoBooks(s, new object[] { "same", 1 }, new object[] { "same", changed is string ? "'007" : changed });
+                    string path = TempFile(".xlsx");
+                    Session.Ui(() => s.App.Workbooks[2].SaveAs(path));
+                    s.Click("rbWorksheetCompare", "frmCompareWorksheets");
+                    s.Fill("frmCompareWorksheets", "chkSave", false);
+                    s.Press("frmCompareWorksheets", "btnOK");
+                    s.WaitFor("frmCompareNavigator");
+                    s.Press("frmCompareNavigator", "btnCopy2to1");
+                    Func<string, object> fill = a => Session.Ui(() => (object)s.App.Workbooks[1].Worksheets[1].Range[a].Interior.ColorIndex);
+                    Assert.Equal(changed, Session.Ui(() => (object)s.App.Workbooks[1].Worksheets[1].Range["A2"].Value2));
+                    Assert.Equal(fill("A1"), fill("A2"));
+                    s.Press("frmCompareNavigator", "btnClose");
+                }
+        }
+
+        [Fact]
+        public void CompareWorksheetsRestoresTheLastRowsFillOnClose()
+        {
+            using (var s = Session.Start())
+            {
+                TwoBooks(s, new object[] { "same", 1 }, new object[] { "same", 2 });
+                Session.Ui(() => { s.App.Workbooks[1].Worksheets[1].Range["A3"].Value2 = "extra"; s.App.Workbooks[2].Worksheets[1].Range["A2"].Interior.ColorIndex = 6; });
+                string path = TempFile(".xlsx");
+                Session.Ui(() => s.App.Workbooks[2].SaveAs(path));
+                s.Click("rbWorksheetCompare", "frmCompareWorksheets");
+                s.Fill("frmCompareWorksheets", "chkSave", false);
+                s.Press("frmCompareWorksheets", "btnOK");
+                s.WaitFor("frmCompareNavigator");
+                s.Press("frmCompareNavigator", "btnClose");
+                Assert.Equal(6, Session.Ui(() => (object)s.App.Workbooks[2].Worksheets[1].Range["A2"].Interior.ColorIndex));
             }
         }
 }

@@ -74,6 +74,18 @@ namespace Valsavo.Tests
                 Assert.Equal("x", s.Get("A2"));
                 Assert.Equal(-4.5, s.Get("A3"));
             }
+            using (var s = Session.Start())
+            {
+                // a small number still gets its inverse
+                s.Put("A1", new object[] { 0.04 }, new object[] { 4.0 });
+                s.Select("A1:A2");
+                s.Click("rbNumericOps", "frmNumericFunctions");
+                s.Fill("frmNumericFunctions", "cboFunction", 11); // Inverse
+                s.Fill("frmNumericFunctions", "chkSaveWorkbook", false);
+                s.Press("frmNumericFunctions", "btnOK");
+                Assert.Equal(25.0, (double)s.Get("A1"), 9);
+                Assert.Equal(0.25, s.Get("A2"));
+            }
         }
 
         [Fact]
@@ -130,13 +142,15 @@ namespace Valsavo.Tests
         {
             using (var s = Session.Start())
             {
-                s.Put("A1", new object[] { 2.0, "=A1*3" }, new object[] { 4.0, "=A2&\"x\"" });
-                s.Select("B1:B2");
+                s.Put("A1", new object[] { 2.0, "=A1*3" }, new object[] { 4.0, "=A2&\"x\"" }, new object[] { 0.0, "=\"007\"" }, new object[] { 0.0, "=1/0" });
+                s.Select("B1:B4");
                 s.Click("rbFormulas2Values", "MessageBoxForm");
                 PressModal(s, "MessageBoxForm", "Yes");
                 Assert.Equal(6.0, s.Get("B1"));
                 Assert.Equal("4x", s.Get("B2"));
-                Assert.False((bool)Session.Ui(() => (object)s.Sheet.Range["B1:B2"].HasFormula));
+                Assert.Equal("007", s.Get("B3"));   // text stays text, an error stays an error
+                Assert.Equal(-2146826281, s.Get("B4"));
+                Assert.False((bool)Session.Ui(() => (object)s.Sheet.Range["B1:B4"].HasFormula));
             }
         }
 

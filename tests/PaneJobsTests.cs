@@ -452,5 +452,57 @@ namespace Valsavo.Tests
                 Until(() => Session.Ui(() => list.Items.Count) == 0);
             }
         }
+
+        [Fact]
+        public void DependencyNavigator_ShowsASharedCellUnderEveryBranch()
+        {
+            using (var s = Session.Start())
+            {
+                s.Put("A1", new object[] { 5, 7 });
+                SetFormula(s, "C1", "=A1*2");
+                SetFormula(s, "D1", "=C1+B1");
+                SetFormula(s, "E1", "=D1+1");
+                s.Click("rbDependencies");
+                var pane = Pane<DependentsTaskPane>(s);
+                ClickInPane(s, pane, "btnLoadDependents");
+                Assert.Contains("B1\\D1\\E1", Nodes(Find<TreeView>(pane, "tvwDependents")));
+            }
+            using (var s = Session.Start())
+            {
+                s.Put("D1", new object[] { 1 });
+                SetFormula(s, "C1", "=D1+1");
+                SetFormula(s, "A1", "=C1*2");
+                SetFormula(s, "A2", "=C1*3");
+                s.Click("rbDependencies");
+                var pane = Pane<DependentsTaskPane>(s);
+                ClickInPane(s, pane, "btnLoadPrecedents");
+                string nodes = Nodes(Find<TreeView>(pane, "tvwPrecedents"));
+                Assert.Contains("A1\\C1\\D1", nodes);
+                Assert.Contains("A2\\C1\\D1", nodes);
+            }
+        }
+
+        [Fact]
+        public void DependencyNavigator_LevelChangeRedrawsTheShownTab()
+        {
+            using (var s = Session.Start())
+            {
+                s.Put("A1", new object[] { 5, 7 });
+                SetFormula(s, "C1", "=A1*2");
+                SetFormula(s, "D1", "=C1+B1");
+                s.Click("rbDependencies");
+                var pane = Pane<DependentsTaskPane>(s);
+                ClickInPane(s, pane, "btnLoadDependents");
+                ClickInPane(s, pane, "btnLoadPrecedents");
+                Session.Ui(() =>
+                {
+                    var dependents = Find<TreeView>(pane, "tvwDependents"); dependents.SelectedNode = dependents.Nodes[1];
+                    var precedents = Find<TreeView>(pane, "tvwPrecedents"); precedents.SelectedNode = precedents.Nodes[0];
+                });
+                s.Select("F5");
+                s.Fill("DependentsTaskPane", "radOneLevel", true);
+                Assert.Equal("Sheet1!D1", Selected(s));
+            }
+        }
     }
 }

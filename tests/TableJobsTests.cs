@@ -272,5 +272,77 @@ namespace Valsavo.Tests
                 Assert.Equal(1, Session.Ui(() => s.App.ActiveWorkbook.Worksheets.Count));
             }
         }
+
+        [Fact]
+        public void MergeMatchesKeysIgnoringCaseAndRefusesDuplicatesInTable2()
+        {
+            using (var s = Tables(new[] { R("Id", "Val"), R("k1", "a"), R("k2", 5.0) }, new[] { R("Id", "Val"), R("K2", "x") }))
+            {
+                s.Click("rbUpdateTable", "frmTableMergeData");
+                s.Fill("frmTableMergeData", "cboSheet2", 1);
+                s.Fill("frmTableMergeData", "chkSaveWorkbook", false);
+                s.Press("frmTableMergeData", "btnOK");
+                Assert.Equal("x", At(s, "Sheet1", "B3"));
+                Assert.Null(At(s, "Sheet1", "A4"));
+            }
+            using (var s = Tables(new[] { R("Id", "Val"), R(1.0, "a"), R(2.0, "b") }, new[] { R("Id", "Val"), R(2.0, "x"), R(2.0, "y") }))
+            {
+                s.Click("rbUpdateTable", "frmTableMergeData");
+                s.Fill("frmTableMergeData", "cboSheet2", 1);
+                s.Fill("frmTableMergeData", "chkSaveWorkbook", false);
+                Assert.Contains("Table 2 contains duplicate rows", Ok(s, "frmTableMergeData"));
+                Assert.Null(At(s, "Sheet1", "A4"));
+            }
+        }
+
+        [Fact]
+        public void JoinsMatchKeysIgnoringCase()
+        {
+            var codes1 = new[] { R("Code", "Name"), R("a", "Ann"), R("B", "Bob") };
+            var codes2 = new[] { R("Code", "Score"), R("A", 10.0), R("b", 20.0) };
+            using (var s = Tables(codes1, codes2))
+            {
+                s.Click("rbJoinTablesByColumns", "frmTableJoinColumns");
+                s.Fill("frmTableJoinColumns", "cboSheet2", 1);
+                s.Fill("frmTableJoinColumns", "rdoLeftOuterJoin", true);
+                Assert.Contains("2 records", Ok(s, "frmTableJoinColumns"));
+                Assert.Equal(10.0, At(s, "Joined Tables", "D2"));
+            }
+            using (var s = Tables(codes1, codes2))
+            {
+                s.Click("rbExtractUnmatchedRows", "frmTableExcludeColumns");
+                s.Fill("frmTableExcludeColumns", "cboSheet2", 1);
+                Assert.Contains("No records", Ok(s, "frmTableExcludeColumns"));
+            }
+        }
+
+        [Fact]
+        public void JoinWithoutHeadersFormatsTheFirstDataRow()
+        {
+            using (var s = Tables(new[] { R(1.0, "Ann"), R(2.0, "Bob") }, new[] { R(1.0, 10.0), R(2.0, 20.0) }))
+            {
+                Session.Ui(() => ((Excel.Worksheet)s.App.ActiveWorkbook.Worksheets["Sheet2"]).Range["B1:B2"].NumberFormat = "0.00");
+                s.Click("rbJoinTablesByColumns", "frmTableJoinColumns");
+                s.Fill("frmTableJoinColumns", "cboSheet2", 1);
+                s.Fill("frmTableJoinColumns", "chkHasHeaders1", false);
+                s.Fill("frmTableJoinColumns", "chkHasHeaders2", false);
+                Assert.Contains("2 records", Ok(s, "frmTableJoinColumns"));
+                System.Func<string, object> format = a => Session.Ui(() => (object)((Excel.Worksheet)s.App.ActiveWorkbook.Worksheets["Joined Tables"]).Range[a].NumberFormat);
+                Assert.Equal(new object[] { "0.00", "0.00", "General" }, new[] { "D1", "D2", "D3" }.Select(format).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ExtractToASheetNameTakenInOtherCaseGetsAUniqueName()
+        {
+            using (var s = Tables(People, new[] { R("x") }))
+            {
+                Session.Ui(() => ((Excel.Worksheet)s.App.ActiveWorkbook.Worksheets["Sheet2"]).Name = "extracted columns");
+                s.Click("rbExtractTableColumns", "frmTableExtractData");
+                Uncheck(s, "frmTableExtractData", "clbColumns", 0);
+                Assert.Contains("3 records", Ok(s, "frmTableExtractData"));
+                Assert.Equal("Cy", At(s, "Extracted Columns (2)", "A4"));
+            }
+        }
     }
 }

@@ -453,5 +453,72 @@ namespace Valsavo.Tests
                 Assert.Equal(new object[] { "x", "y", null, null }, new[] { "A1", "A2", "D5", "E5" }.Select(s.Get).ToArray());
             }
         }
+
+        [Fact]
+        public void AdvancedTrimWithTheDelimiterLast()
+        {
+            using (var s = Open("rbAdvancedTrim", "frmAdvancedTrim", "A1:A2", R("ab-cd"), R("xy-")))
+            {
+                s.Fill("frmAdvancedTrim", "chkTrimLeft", true);
+                s.Fill("frmAdvancedTrim", "radTrimLeftDelim", true);
+                s.Fill("frmAdvancedTrim", "txtTrimLeftDelim", "-");
+                s.Fill("frmAdvancedTrim", "radTrimLeftDelimExclusive", true);
+                s.Press("frmAdvancedTrim", "btnOK");
+                Assert.Equal("-cd", s.Get("A1"));
+                Assert.Equal("-", s.Get("A2"));
+            }
+        }
+
+        [Fact]
+        public void AppendTextSkipsHiddenRows()
+        {
+            using (var s = Open("rbAppendText", "frmAppend", "A1:A3", R("a"), R("b"), R("c")))
+            {
+                Session.Ui(() => ((Excel.Range)s.Sheet.Rows[2]).EntireRow.Hidden = true);
+                s.Fill("frmAppend", "txtPrefix", "p");
+                s.Fill("frmAppend", "chkSkipHiddenCells", true);
+                s.Press("frmAppend", "btnOK");
+                Assert.Equal(new object[] { "pa", "b", "pc" }, new[] { "A1", "A2", "A3" }.Select(s.Get).ToArray());
+            }
+        }
+
+        [Fact]
+        public void SplitRowKeepsAPickedRow()
+        {
+            using (var s = Open("rbSplitRow", "frmSplitColumnsOrRows", "A1", R("a", "b", "c", "d", "e")))
+            {
+                s.Press("frmSplitColumnsOrRows", "btnSelectInputRange", "frmRefEdit");
+                s.Fill("frmRefEdit", "txtRange", "A1:E1");
+                s.Press("frmRefEdit", "btnOK", "frmSplitColumnsOrRows");
+                s.Press("frmSplitColumnsOrRows", "btnSelectInputRange", "frmRefEdit");
+                Assert.Equal("A1:E1", s.Control<TextBox>("frmRefEdit", "txtRange").Text);
+                s.Press("frmRefEdit", "btnOK", "frmSplitColumnsOrRows");
+                s.Fill("frmSplitColumnsOrRows", "numCellCount", 2);
+                s.Press("frmSplitColumnsOrRows", "btnOK");
+                Assert.Equal(new object[] { "a", "b", "c", "d", "e", null },
+                    new[] { "A2", "B2", "A3", "B3", "A4", "B4" }.Select(s.Get).ToArray());
+            }
+        }
+
+        [Fact]
+        public void SwapIntoAProtectedSheetClosesItsWorkBook()
+        {
+            using (var s = Session.Start())
+            {
+                Session.Ui(() => { var wb = s.App.ActiveWorkbook; wb.Worksheets.Add(After: wb.Worksheets[1]); });
+                s.Put("A1", R("other"));
+                Session.Ui(() => ((Excel.Worksheet)s.App.ActiveWorkbook.Worksheets[1]).Activate());
+                s.Put("A1", R("mine"));
+                s.Select("A1");
+                s.Click("rbSwapRanges", "frmSwapRanges");
+                s.Press("frmSwapRanges", "btnSelectOutputRange", "frmRefEdit");
+                Session.Ui(() => ((Excel.Worksheet)s.App.ActiveWorkbook.Worksheets[2]).Activate());
+                s.Select("A1");
+                s.Press("frmRefEdit", "btnOK", "frmSwapRanges");
+                Session.Ui(() => ((Excel.Worksheet)s.App.Workbooks[1].Worksheets[2]).Protect());
+                s.Press("frmSwapRanges", "btnOK");
+                Assert.Equal(1, Session.Ui(() => s.App.Workbooks.Count));
+            }
+        }
     }
 }

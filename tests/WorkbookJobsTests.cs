@@ -526,5 +526,18 @@ namespace Valsavo.Tests
                 Answer(s, "could not find any named ranges");
             }
         }
+
+        [Fact]
+        public void NamedRangeVisibilityListsTheScopeAndTheWholeFormula()
+        {
+            using (var s = Session.Start())
+            {
+                Session.Ui(() => Book(s).Names.Add("Alpha", "=Sheet1!$A$1=1"));
+                s.Click("rbNamedRangeVisibility", "frmUnhideNames");
+                var row = Session.Ui(() => s.Control<ListView>("frmUnhideNames", "lvwNamedRanges").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToArray());
+                Assert.Equal(new[] { "Alpha", "Workbook", "Sheet1!$A$1=1" }, row);
+                s.Press("frmUnhideNames", "btnCancel");
+            }
+        }
     }
 }
