@@ -103,7 +103,7 @@ namespace Valsavo
                 }
 
                 //Local fix: since there is an issue with adding <Formulas> node, 
-                //RC-555 will repair saved favorites that do not have a valid formula.
+                //this repairs saved favorites that do not have a valid formula.
                 if (favoritesCollection != null && favoritesCollection.Formulas != null)
                 {
                     foreach (FavoriteFormula favF in favoritesCollection.Formulas)

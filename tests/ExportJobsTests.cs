@@ -13,7 +13,7 @@ namespace Valsavo.Tests
 {
     public class ExportJobsTests
     {
-        static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), "p11_" + Guid.NewGuid().ToString("N") + ext);
+        static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), "exportjobs_" + Guid.NewGuid().ToString("N") + ext);
 
         /// <summary>Types a file name into the open save dialog (Mono's file dialog), picks the
         /// file type and presses Save, as a user does.</summary>
@@ -116,9 +116,9 @@ namespace Valsavo.Tests
                 s.Press("frmRangeExport", "btnOK", "MessageBoxForm");
                 Assert.StartsWith("Image Capture Failed", Ok(s));
                 s.Fill("frmRangeExport", "txtInputRange", "A1");
-                s.Fill("frmRangeExport", "txtFileName", "/p11/no such folder/x.png");
+                s.Fill("frmRangeExport", "txtFileName", "/exportjobs/no such folder/x.png");
                 s.Press("frmRangeExport", "btnOK", "MessageBoxForm");
-                Assert.Equal("Invalid File Name  |  Valsavo: The folder does not exist:\n/p11/no such folder", Ok(s));
+                Assert.Equal("Invalid File Name  |  Valsavo: The folder does not exist:\n/exportjobs/no such folder", Ok(s));
                 s.Press("frmRangeExport", "btnCancel");
 
                 Session.Ui(() => s.App.ActiveWorkbook.Sheets.Add(Type: Excel.XlSheetType.xlChart));
@@ -442,7 +442,7 @@ namespace Valsavo.Tests
         {
             using (var s = Session.Start())
             {
-                string marker = "p11 event " + Guid.NewGuid();
+                string marker = "exportjobs event " + Guid.NewGuid();
                 Valsavo.EventLogger.LogEvent(new Exception(marker));
                 s.Click("rbEventLog", "frmEventViewer");
                 Assert.Contains(marker, s.Control<TextBox>("frmEventViewer", "txtLog").Text);

@@ -1,4 +1,4 @@
-// The table jobs (issue 9), each run from the start through its ribbon item on small tables made
+// The table jobs, each run from the start through its ribbon item on small tables made
 // here, with the result read back from the workbook; then the matching rules and error paths they
 // rest on.
 using System.Linq;

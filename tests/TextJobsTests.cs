@@ -1,4 +1,4 @@
-// The text and range jobs (issue 6), each run from the start through its ribbon item, with the
+// The text and range jobs, each run from the start through its ribbon item, with the
 // result read back from the workbook; then the rules and error paths these jobs rest on.
 using System.Linq;
 using System.Windows.Forms;
