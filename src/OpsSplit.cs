@@ -10,218 +10,216 @@ namespace Valsavo
 	{
 		public static void SplitColumn(SplitProperties props)
 		{
-			XLSpeed xLSpeed = new XLSpeed();
+			XLSpeed xlSpeed = new XLSpeed();
 			try
 			{
-				Microsoft.Office.Interop.Excel.Range range = XL.App.Range[props.InputRange.FullAddress];
-				Microsoft.Office.Interop.Excel.Range range2 = XL.App.Range[props.OutputCell.FirstCellFullAddress];
-				if (range != null && range2 != null)
+				Microsoft.Office.Interop.Excel.Range inputRange = XL.App.Range[props.InputRange.FullAddress];
+				Microsoft.Office.Interop.Excel.Range outputCell = XL.App.Range[props.OutputCell.FirstCellFullAddress];
+				if (inputRange != null && outputCell != null)
 				{
-					xLSpeed.SuspendTriggers();
-					object value = range[1, 1];
-					Microsoft.Office.Interop.Excel.Range range3 = value as Microsoft.Office.Interop.Excel.Range;
-					if (range3 != null)
+					xlSpeed.SuspendTriggers();
+					Microsoft.Office.Interop.Excel.Range firstCell = inputRange[1, 1] as Microsoft.Office.Interop.Excel.Range;
+					if (firstCell != null)
 					{
-						if (range3.Value2 != null)
+						if (firstCell.Value2 != null)
 						{
-							range2.Value2 = range3.Value2;
+							outputCell.Value2 = firstCell.Value2;
 						}
-						bool flag = false;
-						int num = 0;
-						int num2 = 0;
-						int num3 = 0;
-						int num4 = RangeUtilities.GetRangeRowCount(range) - 1;
-						for (int i = 1; i <= num4; i++)
+						bool splitPending = false;
+						int cellsSinceSplit = 0;
+						int rowOffset = 0;
+						int columnOffset = 0;
+						int lastOffset = RangeUtilities.GetRangeRowCount(inputRange) - 1;
+						for (int i = 1; i <= lastOffset; i++)
 						{
-							num++;
-							Microsoft.Office.Interop.Excel.Range cell = range3.get_Offset(i, 0);
-							if (flag)
+							cellsSinceSplit++;
+							Microsoft.Office.Interop.Excel.Range cell = firstCell.get_Offset(i, 0);
+							if (splitPending)
 							{
-								num2 = -1;
-								num3++;
-								flag = false;
+								rowOffset = -1;
+								columnOffset++;
+								splitPending = false;
 							}
 							{
-								bool flag2 = false;
+								bool isSplitPoint = false;
 								if (props.SplitCriteriaType == btSplitCriteriaType.EveryNthRow)
 								{
-									flag2 = props.SplitOnCellCount == num;
+									isSplitPoint = props.SplitOnCellCount == cellsSinceSplit;
 								}
 								else if (props.SplitCriteriaType == btSplitCriteriaType.NumberValue)
 								{
-									flag2 = OpsSplit.MeetsNumericValueCriteria(cell, props);
+									isSplitPoint = OpsSplit.MeetsNumericValueCriteria(cell, props);
 								}
 								else if (props.SplitCriteriaType == btSplitCriteriaType.DataType)
 								{
 									if (props.SplitDataType == btSplitDataType.Blank)
 									{
-										flag2 = OpsSplit.MeetsBlankTypeCriteria(cell, props);
+										isSplitPoint = OpsSplit.MeetsBlankTypeCriteria(cell, props);
 									}
 									else
 									{
-										flag2 = OpsSplit.MeetsDataTypeCriteria(cell, props);
+										isSplitPoint = OpsSplit.MeetsDataTypeCriteria(cell, props);
 									}
 								}
 								else if (props.SplitCriteriaType == btSplitCriteriaType.TextMatch)
 								{
-									flag2 = OpsSplit.MeetsTextMatchCriteria(cell, props);
+									isSplitPoint = OpsSplit.MeetsTextMatchCriteria(cell, props);
 								}
-								if (flag2)
+								if (isSplitPoint)
 								{
 									if (props.SplitCriteriaType == btSplitCriteriaType.EveryNthRow || props.IsSplitOnCurrent)
 									{
-										num = 0;
-										num2 = 0;
-										num3++;
+										cellsSinceSplit = 0;
+										rowOffset = 0;
+										columnOffset++;
 									}
 									else
 									{
-										flag = true;
-										num2++;
+										splitPending = true;
+										rowOffset++;
 									}
 								}
 								else
 								{
-									num2++;
+									rowOffset++;
 								}
 							}
-							OpsSplit.SetCellvalue(cell, range2, num2, num3);
+							OpsSplit.SetCellValue(cell, outputCell, rowOffset, columnOffset);
 							Utilities.MRCO(cell);
 						}
-						Utilities.MRCO(range3);
+						Utilities.MRCO(firstCell);
 					}
 				}
-				Utilities.MRCO(range);
-				Utilities.MRCO(range2);
+				Utilities.MRCO(inputRange);
+				Utilities.MRCO(outputCell);
 				return;
 			}
-			catch (Exception currentException)
+			catch (Exception ex)
 			{
-				EventLogger.LogEvent(currentException);
+				EventLogger.LogEvent(ex);
 				return;
 			}
 			finally
 			{
-				xLSpeed.ResumeTriggers();
+				xlSpeed.ResumeTriggers();
 			}
 		}
 
 		public static void SplitRow(SplitProperties props)
 		{
-			XLSpeed xLSpeed = new XLSpeed();
+			XLSpeed xlSpeed = new XLSpeed();
 			try
 			{
-				Microsoft.Office.Interop.Excel.Range range = XL.App.Range[props.InputRange.FullAddress];
-				Microsoft.Office.Interop.Excel.Range range2 = XL.App.Range[props.OutputCell.FirstCellFullAddress];
-				if (range != null && range2 != null)
+				Microsoft.Office.Interop.Excel.Range inputRange = XL.App.Range[props.InputRange.FullAddress];
+				Microsoft.Office.Interop.Excel.Range outputCell = XL.App.Range[props.OutputCell.FirstCellFullAddress];
+				if (inputRange != null && outputCell != null)
 				{
-					xLSpeed.SuspendTriggers();
-					object value = range[1, 1];
-					Microsoft.Office.Interop.Excel.Range range3 = value as Microsoft.Office.Interop.Excel.Range;
-					if (range3 != null)
+					xlSpeed.SuspendTriggers();
+					Microsoft.Office.Interop.Excel.Range firstCell = inputRange[1, 1] as Microsoft.Office.Interop.Excel.Range;
+					if (firstCell != null)
 					{
-						if (range3.Value2 != null)
+						if (firstCell.Value2 != null)
 						{
-							range2.Value2 = range3.Value2;
+							outputCell.Value2 = firstCell.Value2;
 						}
-						bool flag = false;
-						int num = 0;
-						int num2 = 0;
-						int num3 = 0;
-						int num4 = RangeUtilities.GetRangeColumnCount(range) - 1;
-						for (int i = 1; i <= num4; i++)
+						bool splitPending = false;
+						int cellsSinceSplit = 0;
+						int rowOffset = 0;
+						int columnOffset = 0;
+						int lastOffset = RangeUtilities.GetRangeColumnCount(inputRange) - 1;
+						for (int i = 1; i <= lastOffset; i++)
 						{
-							num++;
-							Microsoft.Office.Interop.Excel.Range cell = range3.get_Offset(0, i);
-							if (flag)
+							cellsSinceSplit++;
+							Microsoft.Office.Interop.Excel.Range cell = firstCell.get_Offset(0, i);
+							if (splitPending)
 							{
-								num2++;
-								num3 = -1;
-								flag = false;
+								rowOffset++;
+								columnOffset = -1;
+								splitPending = false;
 							}
 							{
-								bool flag2 = false;
+								bool isSplitPoint = false;
 								if (props.SplitCriteriaType == btSplitCriteriaType.EveryNthRow)
 								{
-									flag2 = props.SplitOnCellCount == num;
+									isSplitPoint = props.SplitOnCellCount == cellsSinceSplit;
 								}
 								else if (props.SplitCriteriaType == btSplitCriteriaType.NumberValue)
 								{
-									flag2 = OpsSplit.MeetsNumericValueCriteria(cell, props);
+									isSplitPoint = OpsSplit.MeetsNumericValueCriteria(cell, props);
 								}
 								else if (props.SplitCriteriaType == btSplitCriteriaType.DataType)
 								{
 									if (props.SplitDataType == btSplitDataType.Blank)
 									{
-										flag2 = OpsSplit.MeetsBlankTypeCriteria(cell, props);
+										isSplitPoint = OpsSplit.MeetsBlankTypeCriteria(cell, props);
 									}
 									else
 									{
-										flag2 = OpsSplit.MeetsDataTypeCriteria(cell, props);
+										isSplitPoint = OpsSplit.MeetsDataTypeCriteria(cell, props);
 									}
 								}
 								else if (props.SplitCriteriaType == btSplitCriteriaType.TextMatch)
 								{
-									flag2 = OpsSplit.MeetsTextMatchCriteria(cell, props);
+									isSplitPoint = OpsSplit.MeetsTextMatchCriteria(cell, props);
 								}
-								if (flag2)
+								if (isSplitPoint)
 								{
 									if (props.SplitCriteriaType == btSplitCriteriaType.EveryNthRow || props.IsSplitOnCurrent)
 									{
-										num = 0;
-										num2++;
-										num3 = 0;
+										cellsSinceSplit = 0;
+										rowOffset++;
+										columnOffset = 0;
 									}
 									else
 									{
-										flag = true;
-										num3++;
+										splitPending = true;
+										columnOffset++;
 									}
 								}
 								else
 								{
-									num3++;
+									columnOffset++;
 								}
 							}
-							OpsSplit.SetCellvalue(cell, range2, num2, num3);
+							OpsSplit.SetCellValue(cell, outputCell, rowOffset, columnOffset);
 							Utilities.MRCO(cell);
 						}
-						Utilities.MRCO(range3);
+						Utilities.MRCO(firstCell);
 					}
 				}
-				Utilities.MRCO(range);
-				Utilities.MRCO(range2);
+				Utilities.MRCO(inputRange);
+				Utilities.MRCO(outputCell);
 				return;
 			}
-			catch (Exception currentException)
+			catch (Exception ex)
 			{
-				EventLogger.LogEvent(currentException);
+				EventLogger.LogEvent(ex);
 				return;
 			}
 			finally
 			{
-				xLSpeed.ResumeTriggers();
+				xlSpeed.ResumeTriggers();
 			}
 		}
 
-		private static void SetCellvalue(Microsoft.Office.Interop.Excel.Range cellIn, Microsoft.Office.Interop.Excel.Range baseOut, int outputRowOffset, int outputColOffset)
+		private static void SetCellValue(Microsoft.Office.Interop.Excel.Range cellIn, Microsoft.Office.Interop.Excel.Range baseOut, int outputRowOffset, int outputColOffset)
 		{
 			try
 			{
 				if (cellIn.Value2 != null)
 				{
-					Microsoft.Office.Interop.Excel.Range range = baseOut.get_Offset(outputRowOffset, outputColOffset);
-					range.Value2 = cellIn.Value2;
+					Microsoft.Office.Interop.Excel.Range outputCell = baseOut.get_Offset(outputRowOffset, outputColOffset);
+					outputCell.Value2 = cellIn.Value2;
 					if (cellIn.NumberFormat != null)
 					{
-						range.NumberFormat = cellIn.NumberFormat;
+						outputCell.NumberFormat = cellIn.NumberFormat;
 					}
-					Utilities.MRCO(range);
+					Utilities.MRCO(outputCell);
 				}
 			}
-			catch (Exception currentException)
+			catch (Exception ex)
 			{
-				EventLogger.LogEvent(currentException);
+				EventLogger.LogEvent(ex);
 			}
 		}
 
@@ -243,21 +241,21 @@ namespace Valsavo
 				{
 					cellText = cell.Value2.ToString();
 				}
-				string text = props.IsCaseSensitive ? props.SplitOnTextValue : props.SplitOnTextValue.ToLowerInvariant();
+				string matchText = props.IsCaseSensitive ? props.SplitOnTextValue : props.SplitOnTextValue.ToLowerInvariant();
 				if (props.SplitTextMatchType == btSplitTextMatchPattern.Exact)
 				{
-					result = (cellText == text);
+					result = (cellText == matchText);
 				}
 				else if (props.SplitTextMatchType == btSplitTextMatchPattern.Contains)
 				{
-					result = cellText.Contains(text);
+					result = cellText.Contains(matchText);
 				}
 				else if (props.SplitTextMatchType == btSplitTextMatchPattern.ContainsAny)
 				{
-					string[] array3 = text.Split(new char[] { ',' });
-					for (int i = 0; i < array3.Length; i++)
+					string[] matchWords = matchText.Split(new char[] { ',' });
+					for (int i = 0; i < matchWords.Length; i++)
 					{
-						if (cellText.Contains(array3[i].Trim()))
+						if (cellText.Contains(matchWords[i].Trim()))
 						{
 							result = true;
 							break;
@@ -274,9 +272,9 @@ namespace Valsavo
 					result = (props.IsCaseSensitive ? Regex.IsMatch(cellText, props.SplitOnTextValue) : Regex.IsMatch(cellText, props.SplitOnTextValue, RegexOptions.IgnoreCase));
 				}
 			}
-			catch (Exception currentException)
+			catch (Exception ex)
 			{
-				EventLogger.LogEvent(currentException);
+				EventLogger.LogEvent(ex);
 			}
 			return result;
 		}
@@ -289,9 +287,9 @@ namespace Valsavo
 				btCellType cellType = RangeUtilities.GetCellType(cell);
 				result = ((props.SplitDataType == btSplitDataType.Date && cellType == btCellType.Date) || ((props.SplitDataType == btSplitDataType.Number && cellType == btCellType.Number) || (props.SplitDataType == btSplitDataType.Text && cellType == btCellType.Text)));
 			}
-			catch (Exception currentException)
+			catch (Exception ex)
 			{
-				EventLogger.LogEvent(currentException);
+				EventLogger.LogEvent(ex);
 			}
 			return result;
 		}
@@ -308,9 +306,9 @@ namespace Valsavo
 				}
 				result = string.IsNullOrEmpty(value);
 			}
-			catch (Exception currentException)
+			catch (Exception ex)
 			{
-				EventLogger.LogEvent(currentException);
+				EventLogger.LogEvent(ex);
 			}
 			return result;
 		}
@@ -326,46 +324,46 @@ namespace Valsavo
 					return false;
 				}
 				CultureInfo currentCulture = CultureInfo.CurrentCulture;
-				double num = 0.0;
-				bool flag = false;
+				double cellNumber = 0.0;
+				bool isNumber = false;
 				if (cellType == btCellType.Number)
 				{
-					flag = true;
-					num = Convert.ToDouble(cell.Value2);
+					isNumber = true;
+					cellNumber = Convert.ToDouble(cell.Value2);
 				}
 				else
 				{
 					string value = cell.Value2.ToString();
-					if (double.TryParse(value, NumberStyles.Any, currentCulture, out num))
+					if (double.TryParse(value, NumberStyles.Any, currentCulture, out cellNumber))
 					{
-						flag = true;
+						isNumber = true;
 					}
 				}
-				if (flag)
+				if (isNumber)
 				{
 					switch (props.SplitValueComparer)
 					{
 					case btSplitValueComparer.LessThan:
-						result = (num < props.SplitOnNumberValue);
+						result = (cellNumber < props.SplitOnNumberValue);
 						break;
 					case btSplitValueComparer.LessThanOrEqualTo:
-						result = (num <= props.SplitOnNumberValue);
+						result = (cellNumber <= props.SplitOnNumberValue);
 						break;
 					case btSplitValueComparer.Equal:
-						result = (num == props.SplitOnNumberValue);
+						result = (cellNumber == props.SplitOnNumberValue);
 						break;
 					case btSplitValueComparer.GreaterThanOrEqualTo:
-						result = (num >= props.SplitOnNumberValue);
+						result = (cellNumber >= props.SplitOnNumberValue);
 						break;
 					case btSplitValueComparer.GreaterThan:
-						result = (num > props.SplitOnNumberValue);
+						result = (cellNumber > props.SplitOnNumberValue);
 						break;
 					}
 				}
 			}
-			catch (Exception currentException)
+			catch (Exception ex)
 			{
-				EventLogger.LogEvent(currentException);
+				EventLogger.LogEvent(ex);
 			}
 			return result;
 		}
