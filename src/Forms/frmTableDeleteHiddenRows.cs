@@ -391,6 +391,7 @@ namespace Valsavo.Forms
     private void frmTableJoinColumns_HelpButtonClicked(
       object sender, CancelEventArgs e)
     {
+      e.Cancel = true;
       HelpLoader.OpenHelpPage(this, btsHelpTopic.ExtractDuplicateData);
     }
 
