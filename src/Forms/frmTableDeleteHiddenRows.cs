@@ -388,7 +388,7 @@ namespace Valsavo.Forms
       if (pr == null) txtInputRange1.Text = "";
     }
 
-    private void frmTableJoinColumns_HelpButtonClicked(
+    private void frmTableDeleteHiddenRows_HelpButtonClicked(
       object sender, CancelEventArgs e)
     {
       e.Cancel = true;
@@ -672,7 +672,7 @@ namespace Valsavo.Forms
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Delete Hidden Rows  |  Valsavo";
       this.TopMost = true;
-      this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.frmTableJoinColumns_HelpButtonClicked);
+      this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.frmTableDeleteHiddenRows_HelpButtonClicked);
       this.tableOKCancel.ResumeLayout(false);
       this.tableOKCancel.PerformLayout();
       this.tableLayoutPanel1.ResumeLayout(false);
