@@ -510,12 +510,11 @@ namespace Valsavo.Forms
                 {
                     // "General" is used when the source reports no number format; otherwise the
                     // source's format string is applied as is.
-                    object text = "General";
+                    string numberFormat = "General";
                     if (fromCell.NumberFormat != null)
                     {
-                        text = fromCell.NumberFormat.ToString();
+                        numberFormat = fromCell.NumberFormat.ToString();
                     }
-                    string numberFormat = (string)text;
                     toCell.NumberFormat = numberFormat;
                 }
 
