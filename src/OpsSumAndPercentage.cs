@@ -19,13 +19,13 @@ namespace Valsavo
                     prOut.SetFirstRowAsHeader(true);
                 }
 
-                Range wsSum = XL.App.Range[prSum.FirstCellFullAddress];
-                Range wsIn = XL.App.Range[prIn.FirstCellFullAddress];
-                Range wsOut = XL.App.Range[prOut.FirstCellFullAddress];
+                Range sumCell = XL.App.Range[prSum.FirstCellFullAddress];
+                Range firstInCell = XL.App.Range[prIn.FirstCellFullAddress];
+                Range firstOutCell = XL.App.Range[prOut.FirstCellFullAddress];
 
-                Range wsCumPercent = (addCumPercent && wsOut != null) ? wsOut.Offset[0, 1] : null;
+                Range firstCumPercentCell = (addCumPercent && firstOutCell != null) ? firstOutCell.Offset[0, 1] : null;
 
-                if (wsSum == null || wsIn == null || wsOut == null)
+                if (sumCell == null || firstInCell == null || firstOutCell == null)
                 {
                     Messages.ShowRangeAccessErrMessage();
                 }
@@ -35,9 +35,9 @@ namespace Valsavo
                     //convert input range reference to an output range reference
                     string sumFormula = "=SUM(" + relativeInAddress + ")";
                     //set formula
-                    LocaleUtility.SetFormula(wsSum, sumFormula);
+                    LocaleUtility.SetFormula(sumCell, sumFormula);
 
-                    try { wsSum.Style = "Total";  }
+                    try { sumCell.Style = "Total";  }
                     catch { }
 
                     string relativeOutStartAddress = prOut.GetMinimalRelativeCellAddress(prSum, btRefType.Absolute);
@@ -46,12 +46,12 @@ namespace Valsavo
                     int rowCnt = prIn.RowCount;
 
                     //The first row of the first %
-                    int nFirstRow = wsOut.Row;
+                    int nFirstRow = firstOutCell.Row;
 
                     //incremental accumulator of number for the first row of the first % and cum %
                     int nAvailRow = nFirstRow;
 
-                    int iRow = wsIn.Row;
+                    int iRow = firstInCell.Row;
                     int iLastRow = iRow + rowCnt - 1;
                     int i = 0;
 
@@ -60,14 +60,14 @@ namespace Valsavo
                     {
                         if (nFirstRow > 1)
                         {
-                            Range cellPercentHeader = wsOut.Offset[-1, 0];
+                            Range cellPercentHeader = firstOutCell.Offset[-1, 0];
                             cellPercentHeader.Value2 = "Percent";
                             Utilities.MRCO(cellPercentHeader);
                         }
 
-                        if (addCumPercent && wsCumPercent.Row > 1 && wsCumPercent != null)
+                        if (addCumPercent && firstCumPercentCell.Row > 1 && firstCumPercentCell != null)
                         {
-                            Range cellCumPercentHeader = wsCumPercent.Offset[-1, 0];
+                            Range cellCumPercentHeader = firstCumPercentCell.Offset[-1, 0];
                             cellCumPercentHeader.Value2 = "Cumulative";
                             Utilities.MRCO(cellCumPercentHeader);
                         }
@@ -75,25 +75,25 @@ namespace Valsavo
 
                     while (iRow <= iLastRow)
                     {
-                        Range wsInCurrentCell = wsIn.Offset[i, 0];
+                        Range inCell = firstInCell.Offset[i, 0];
 
-                        if (RangeUtilities.GetCellType(wsInCurrentCell) == btCellType.Number)
+                        if (RangeUtilities.GetCellType(inCell) == btCellType.Number)
                         {
                             //Get a string reference for the relative percent for each row
-                            string outPercentFormula = prOut.GetMinimalRelativeCellAddress(wsInCurrentCell, btRefType.Relative);
+                            string inCellAddress = prOut.GetMinimalRelativeCellAddress(inCell, btRefType.Relative);
 
                             //Make a formula for the percent
-                            string rowSumFormula = "=" + outPercentFormula + "/" + relativeOutStartAddress;
+                            string percentFormula = "=" + inCellAddress + "/" + relativeOutStartAddress;
 
                             //set the range
-                            Range wsOutCurrentPercentCell = wsOut.Offset[i, 0];
+                            Range percentCell = firstOutCell.Offset[i, 0];
 
-                            if (wsOutCurrentPercentCell != null)
+                            if (percentCell != null)
                             {
                                 //Set the formula
-                                LocaleUtility.SetFormula(wsOutCurrentPercentCell, rowSumFormula);
+                                LocaleUtility.SetFormula(percentCell, percentFormula);
                                 //Format the number as a percentage.
-                                SetPercentageNumberFormat(wsOutCurrentPercentCell);
+                                SetPercentageNumberFormat(percentCell);
 
                                 //Check for a first row and add number formats and formulas to % and Cum % cells
                                 if (addCumPercent)
@@ -102,41 +102,41 @@ namespace Valsavo
                                     if (i == 0)
                                     {
                                         //Get an absolute row relative column format for the column out.
-                                        string relativeOutAbsFirstAddress = wsCumPercent.GetMinimalRelativeCellAddress(wsOut, btRefType.AbsRowRelColumn);
+                                        string relativeOutAbsFirstAddress = firstCumPercentCell.GetMinimalRelativeCellAddress(firstOutCell, btRefType.AbsRowRelColumn);
                                         
                                         //Set the formula
-                                        LocaleUtility.SetFormula(wsCumPercent, ("=" + relativeOutAbsFirstAddress));
-                                        SetPercentageNumberFormat(wsCumPercent);
+                                        LocaleUtility.SetFormula(firstCumPercentCell, ("=" + relativeOutAbsFirstAddress));
+                                        SetPercentageNumberFormat(firstCumPercentCell);
                                     }
                                     else
                                     {
                                         //Set the next row in the Cum %
-                                        Range worksheetCumPercentCell = wsCumPercent.Offset[i, 0];
+                                        Range cumPercentCell = firstCumPercentCell.Offset[i, 0];
 
-                                        string relativeFormulaCum = prOut.ColumnLetter + "$" + nFirstRow.ToString() + ":" + prOut.ColumnLetter + nAvailRow.ToString();
+                                        string cumRangeAddress = prOut.ColumnLetter + "$" + nFirstRow.ToString() + ":" + prOut.ColumnLetter + nAvailRow.ToString();
 
                                         //SUM(F$4:F4)
-                                        string formulaCum = "=SUM(" + relativeFormulaCum + ")";
+                                        string formulaCum = "=SUM(" + cumRangeAddress + ")";
                                         //Set the formula
-                                        LocaleUtility.SetFormula(worksheetCumPercentCell, formulaCum);
-                                        SetPercentageNumberFormat(worksheetCumPercentCell);
+                                        LocaleUtility.SetFormula(cumPercentCell, formulaCum);
+                                        SetPercentageNumberFormat(cumPercentCell);
 
-                                        Utilities.MRCO(worksheetCumPercentCell);
+                                        Utilities.MRCO(cumPercentCell);
                                     }
                                 }
 
-                                Utilities.MRCO(wsOutCurrentPercentCell);
+                                Utilities.MRCO(percentCell);
                             }
 
                             //incrementals
                             i++;
                             iRow++;
                             nAvailRow++;
-                            Utilities.MRCO(wsInCurrentCell);
+                            Utilities.MRCO(inCell);
                         }
                         else
                         {
-                            Utilities.MRCO(wsInCurrentCell);
+                            Utilities.MRCO(inCell);
                             //0 based index - incriment every time
                             i += 1;
                             iRow += 1;
@@ -145,10 +145,10 @@ namespace Valsavo
                     }
                     
                 }
-                Utilities.MRCO(wsSum);
-                Utilities.MRCO(wsIn);
-                Utilities.MRCO(wsOut);
-                Utilities.MRCO(wsCumPercent);
+                Utilities.MRCO(sumCell);
+                Utilities.MRCO(firstInCell);
+                Utilities.MRCO(firstOutCell);
+                Utilities.MRCO(firstCumPercentCell);
             }
             catch (Exception ex)
             {
