@@ -186,7 +186,7 @@ namespace Valsavo
                     bool isColumnMerge = _frm.IsColumnMerge;
                     bool enquote = _frm.Enquote;
                     bool reverseOrder = _frm.ReverseOrder;
-                    string delimitee = _frm.Delimiter;
+                    string delimiter = _frm.Delimiter;
                     bool trimText = _frm.TrimText;
 
                     // Saving happens before the join writes anything, so the saved file holds the
@@ -200,9 +200,9 @@ namespace Valsavo
                     Excel.Range xlRangeOutput = XL.App.Range[outputRange.FirstCellFullAddress];
 
                     if (isColumnMerge == true)
-                        OpsJoinRange.JoinColumnsInRange(xlRangeInput, xlRangeOutput, delimitee, enquote, reverseOrder, trimText);
+                        OpsJoinRange.JoinColumnsInRange(xlRangeInput, xlRangeOutput, delimiter, enquote, reverseOrder, trimText);
                     else
-                        OpsJoinRange.JoinRowsInRange(xlRangeInput, xlRangeOutput, delimitee, enquote, reverseOrder, trimText);
+                        OpsJoinRange.JoinRowsInRange(xlRangeInput, xlRangeOutput, delimiter, enquote, reverseOrder, trimText);
 
                     // Both interop ranges go to Utilities.MRCO once the join has finished.
                     Utilities.MRCO(xlRangeInput);
