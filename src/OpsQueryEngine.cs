@@ -14,6 +14,9 @@ namespace Valsavo
 		private RangeData _rangeData2;
 		private StringComparison _stringComparison;
 
+		// The matching keys' comparer, following _stringComparison.
+		private StringComparer KeyComparer => this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture;
+
 
 		public OpsQueryEngine(QueryProperties queryProps)
 		{
@@ -279,8 +282,6 @@ namespace Valsavo
 			{
 				xL.ResumeTriggers();
 			}
-
-			return rowCount;
 		}
 
 
@@ -354,7 +355,7 @@ namespace Valsavo
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
 				//	Value = List<int>, i.e., the row number from array (usually just one, but may be more than 1 on duplicate rows)
-				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
+				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this.KeyComparer);
 				// Loop through the array rows/indexes.
 				for (int i = this._rangeData1.RowLowerBound; i <= t1UpperBound; i++)
 				{
@@ -416,7 +417,7 @@ namespace Valsavo
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
 				//	Value = List<int>, i.e., the row number from array (usually just one, but may be more than 1 on duplicate rows)
-				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
+				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this.KeyComparer);
 
 				// Loop through the array rows/indexes.
 				for (int i = this._rangeData2.RowLowerBound; i <= t2UpperBound; i++)
@@ -486,7 +487,7 @@ namespace Valsavo
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
 				//	Value = List<int>, i.e., the row number from array (usually just one, but may be more than 1 on duplicate rows)
-				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
+				Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>(this.KeyComparer);
 
 				// Loop through the array rows/indexes.
 				for (int i = this._rangeData1.RowLowerBound; i <= t1UpperBound; i++)
@@ -545,7 +546,7 @@ namespace Valsavo
 			{
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
-				HashSet<string> hashSet = new HashSet<string>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
+				HashSet<string> hashSet = new HashSet<string>(this.KeyComparer);
 
 				// Convert the data in the record sets and add to the hashset.
 				int t2UpperBound = this._rangeData2.RowUpperBound;
@@ -608,7 +609,7 @@ namespace Valsavo
 			{
 				// Determines which rows are dupes/have shared values
 				//	Key = value, i.e., column value concatenations, from array.
-				HashSet<string> hashSet = new HashSet<string>(this._stringComparison == StringComparison.CurrentCultureIgnoreCase ? StringComparer.CurrentCultureIgnoreCase : StringComparer.CurrentCulture);
+				HashSet<string> hashSet = new HashSet<string>(this.KeyComparer);
 
 				// Convert the data in the record sets and add to the hashset.
 				int t1UpperBound = this._rangeData1.RowUpperBound;
