@@ -230,6 +230,18 @@ namespace Valsavo.Tests
             }
         });
 
+        /// <summary>Saves the second book and compares the two books' first sheets, leaving the
+        /// navigator open.</summary>
+        static void OpenNavigator(Session s)
+        {
+            string path = TempFile(".xlsx");
+            Session.Ui(() => s.App.Workbooks[2].SaveAs(path));
+            s.Click("rbWorksheetCompare", "frmCompareWorksheets");
+            s.Fill("frmCompareWorksheets", "chkSave", false);
+            s.Press("frmCompareWorksheets", "btnOK");
+            s.WaitFor("frmCompareNavigator");
+        }
+
         /// <summary>Reads a cell of a sheet of the active book, waiting for the job to add the sheet
         /// (a job goes on after its dialog closes).</summary>
         static object Cell(Session s, string sheet, string address)
@@ -580,12 +592,7 @@ namespace Valsavo.Tests
                 using (var s = Session.Start())
                 {
                     TwoBooks(s, new object[] { "same", 1 }, new object[] { "same", changed is string ? "'007" : changed });
-                    string path = TempFile(".xlsx");
-                    Session.Ui(() => s.App.Workbooks[2].SaveAs(path));
-                    s.Click("rbWorksheetCompare", "frmCompareWorksheets");
-                    s.Fill("frmCompareWorksheets", "chkSave", false);
-                    s.Press("frmCompareWorksheets", "btnOK");
-                    s.WaitFor("frmCompareNavigator");
+                    OpenNavigator(s);
                     s.Press("frmCompareNavigator", "btnCopy2to1");
                     Func<string, object> fill = a => Session.Ui(() => (object)s.App.Workbooks[1].Worksheets[1].Range[a].Interior.ColorIndex);
                     Assert.Equal(changed, Session.Ui(() => (object)s.App.Workbooks[1].Worksheets[1].Range["A2"].Value2));
@@ -601,12 +608,7 @@ namespace Valsavo.Tests
             {
                 TwoBooks(s, new object[] { "same", 1 }, new object[] { "same", 2 });
                 Session.Ui(() => { s.App.Workbooks[1].Worksheets[1].Range["A3"].Value2 = "extra"; s.App.Workbooks[2].Worksheets[1].Range["A2"].Interior.ColorIndex = 6; });
-                string path = TempFile(".xlsx");
-                Session.Ui(() => s.App.Workbooks[2].SaveAs(path));
-                s.Click("rbWorksheetCompare", "frmCompareWorksheets");
-                s.Fill("frmCompareWorksheets", "chkSave", false);
-                s.Press("frmCompareWorksheets", "btnOK");
-                s.WaitFor("frmCompareNavigator");
+                OpenNavigator(s);
                 s.Press("frmCompareNavigator", "btnClose");
                 Assert.Equal(6, Session.Ui(() => (object)s.App.Workbooks[2].Worksheets[1].Range["A2"].Interior.ColorIndex));
             }

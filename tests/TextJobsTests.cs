@@ -168,16 +168,17 @@ namespace Valsavo.Tests
         [Fact]
         public void AdvancedTrim()
         {
-            using (var s = Open("rbAdvancedTrim", "frmAdvancedTrim", "A1:A2", R("ab-cd"), R("xy-z")))
-            {
-                s.Fill("frmAdvancedTrim", "chkTrimLeft", true);
-                s.Fill("frmAdvancedTrim", "radTrimLeftDelim", true);
-                s.Fill("frmAdvancedTrim", "txtTrimLeftDelim", "-");
-                s.Fill("frmAdvancedTrim", "radTrimLeftDelimInclusive", true);
-                s.Press("frmAdvancedTrim", "btnOK");
-                Assert.Equal("cd", s.Get("A1"));
-                Assert.Equal("z", s.Get("A2"));
-            }
+            // inclusive drops the delimiter too; exclusive keeps it, also when it is the last character
+            foreach (var (mode, last, expected) in new[] { ("Inclusive", "xy-z", new object[] { "cd", "z" }), ("Exclusive", "xy-", new object[] { "-cd", "-" }) })
+                using (var s = Open("rbAdvancedTrim", "frmAdvancedTrim", "A1:A2", R("ab-cd"), R(last)))
+                {
+                    s.Fill("frmAdvancedTrim", "chkTrimLeft", true);
+                    s.Fill("frmAdvancedTrim", "radTrimLeftDelim", true);
+                    s.Fill("frmAdvancedTrim", "txtTrimLeftDelim", "-");
+                    s.Fill("frmAdvancedTrim", "radTrimLeftDelim" + mode, true);
+                    s.Press("frmAdvancedTrim", "btnOK");
+                    Assert.Equal(expected, new[] { "A1", "A2" }.Select(s.Get).ToArray());
+                }
         }
 
         [Fact]
@@ -451,21 +452,6 @@ namespace Valsavo.Tests
                 s.Press("frmSplitColumnsOrRows", "btnOK");
                 s.Click("rbTrimText");
                 Assert.Equal(new object[] { "x", "y", null, null }, new[] { "A1", "A2", "D5", "E5" }.Select(s.Get).ToArray());
-            }
-        }
-
-        [Fact]
-        public void AdvancedTrimWithTheDelimiterLast()
-        {
-            using (var s = Open("rbAdvancedTrim", "frmAdvancedTrim", "A1:A2", R("ab-cd"), R("xy-")))
-            {
-                s.Fill("frmAdvancedTrim", "chkTrimLeft", true);
-                s.Fill("frmAdvancedTrim", "radTrimLeftDelim", true);
-                s.Fill("frmAdvancedTrim", "txtTrimLeftDelim", "-");
-                s.Fill("frmAdvancedTrim", "radTrimLeftDelimExclusive", true);
-                s.Press("frmAdvancedTrim", "btnOK");
-                Assert.Equal("-cd", s.Get("A1"));
-                Assert.Equal("-", s.Get("A2"));
             }
         }
 
