@@ -30,7 +30,7 @@ namespace Valsavo
                     v1 = 2.0d * _random.NextDouble() - 1.0d;
                     v2 = 2.0d * _random.NextDouble() - 1.0d;
                     s = v1 * v1 + v2 * v2;
-                } while (s >= 1.0 || Math.Round(s, 1) == 0.0);
+                } while (s >= 1.0 || s == 0.0);
                 double multiplier = Math.Sqrt(-2.0d * Math.Log(s) / s);
                 _nextGaussian = v2 * multiplier;
                 _hasNext = true;

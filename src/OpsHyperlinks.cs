@@ -316,7 +316,7 @@ namespace Valsavo
 							//	If TYPE is not present SPLIT fails to split what we want, so manually handle it.
 							if ( commaPos >= 0 )
 							{
-								linkPart = Utilities.Dequote( formula.Substring( 0, commaPos - 1 ).Trim() );
+								linkPart = Utilities.Dequote( formula.Substring( 0, commaPos ).Trim() );
 								if ( formula.Length > commaPos )
 								{
 									displayPart = Utilities.Dequote( formula.Substring( commaPos + 1 ).Trim() );

@@ -4,8 +4,8 @@
  * working copy: UpdateEntriesFromDGV copies ticks and text back into the list before every sort
  * and whenever Entries is read. Each sort reorders the list in place, and FillGrid then rebuilds
  * all rows from it. The range button raises FormHidden and hides the form without closing it, so
- * ParsedRangeOutput can be set again afterwards. OK closes only when the stored output address is
- * valid.
+ * ParsedRangeOutput can be set again afterwards. OK reads the output address typed in the box and
+ * closes only when it is valid.
  */
 using System;
 using System.Collections.Generic;
@@ -377,15 +377,16 @@ namespace Valsavo
 
 		private bool IsFormValid()
 		{
-			// Checks the stored ParsedRangeOutput, which only its setter changes; the text in
-			// txtCell is not read here.
-			if (!RangeUtilities.IsRangeAddressValid(ParsedRangeOutput.FullAddress))
+			// The address in txtCell, typed or set by the range button, becomes ParsedRangeOutput.
+			ParsedRange typedOutput = ParsedRangeFactory.CreateParsedRange(txtCell.Text.Trim(), false);
+			if (typedOutput == null || !RangeUtilities.IsRangeAddressValid(typedOutput.FullAddress))
 			{
 				MessageBox.Show("The output range entered is not valid.", "Invalid Range");
 				txtCell.Focus();
 				return false;
 			}
 
+			_parsedRangeOutput = typedOutput;
 			return true;
 		}
 

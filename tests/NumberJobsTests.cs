@@ -55,6 +55,17 @@ namespace Valsavo.Tests
                 var normal = Enumerable.Range(1, 30).Select(r => D(s.Get("D" + r))).ToList();
                 Assert.All(normal, v => Assert.InRange(v, -5, 5));
                 Assert.Contains(normal, v => v != 0);
+
+                // and into the tails: from 0 to 100, below 9 or above 91 is beyond 2.45 standard deviations
+                s.Select("F1:F1000");
+                s.Click("rbFillNumbers", "frmFillRandomValues");
+                s.Fill("frmFillRandomValues", "rdoNormal", true);
+                s.Fill("frmFillRandomValues", "txtMinValue", "0");
+                s.Fill("frmFillRandomValues", "txtMaxValue", "100");
+                s.Fill("frmFillRandomValues", "numDecimalPlaces", 0);
+                s.Press("frmFillRandomValues", "btnOK");
+                var tails = Session.Ui(() => ((object[,])s.Sheet.Range["F1:F1000"].Value2).Cast<object>().Select(D).ToList());
+                Assert.Contains(tails, v => v < 9 || v > 91);
             }
         }
 

@@ -211,6 +211,13 @@ namespace Valsavo.Tests
                 s.Press("frmExtractText", "btnCheckAll");
                 s.Press("frmExtractText", "btnOK");
                 Assert.Equal(new object[] { "Alpha", "Beta", null }, new[] { "E2", "E3", "E4" }.Select(s.Get));
+
+                // an address typed into the output box is where the texts go
+                s.Click("rbExtractShapeText", "frmExtractText");
+                s.Press("frmExtractText", "btnCheckAll");
+                s.Fill("frmExtractText", "txtCell", "G5");
+                s.Press("frmExtractText", "btnOK");
+                Assert.Equal(new object[] { "Alpha", "Beta" }, new[] { "G5", "G6" }.Select(s.Get));
             }
         }
 
