@@ -379,7 +379,7 @@ namespace Valsavo
 		{
 			// The address in txtCell, typed or set by the range button, becomes ParsedRangeOutput.
 			ParsedRange typedOutput = ParsedRangeFactory.CreateParsedRange(txtCell.Text.Trim(), false);
-			if (typedOutput == null || !RangeUtilities.IsRangeAddressValid(typedOutput.FullAddress))
+			if (typedOutput == null)
 			{
 				MessageBox.Show("The output range entered is not valid.", "Invalid Range");
 				txtCell.Focus();
